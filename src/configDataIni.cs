@@ -1,0 +1,1162 @@
+using System;
+using System.Text;
+using System.IO;
+using System.Management;
+using ini;
+namespace configIni
+{
+    /// <summary>
+    /// Reads and writes sections of appConfig.ini. Each get method builds a new object from one
+    /// section, falling back to defaults for missing or unparsable keys. Each write or save method
+    /// stores keys back. No state is kept between calls, so every call reads the file afresh.
+    /// </summary>
+    public class configDataIni
+    {
+        #region IPDATA
+        #region app
+        public app getapp()
+        {
+            app operateXMLconfig = new app();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            // The same builder is reused for every read. Each call replaces its content with the
+            // stored value, or with the default argument when the key is missing. The size
+            // argument of 2 * 1024 bounds how much of a value comes back. The path is relative, so
+            // the working directory of the process decides which file every method in this class
+            // uses.
+            INIIO.GetPrivateProfileString("app", "path", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.Path = temp.ToString().Trim();
+            INIIO.GetPrivateProfileString("app", "defaultip", "127.0.0.1", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.DefaultIP = temp.ToString().Trim();
+            INIIO.GetPrivateProfileString("app", "autostart", "N", temp, 2 * 1024, ".\\appConfig.ini");
+            // After trimming, only an uppercase "Y" counts as true; "y" reads as false.
+            operateXMLconfig.AutoStart = (temp.ToString().Trim() == "Y") ? true : false;
+            INIIO.GetPrivateProfileString("app", "displayData", "Y", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.DisplayData = (temp.ToString().Trim() == "Y") ? true : false;
+            return operateXMLconfig;
+        }
+        /// <summary>
+        /// Writes the four keys getapp reads. The booleans are stored as "Y"/"N" so they read back
+        /// unchanged.
+        /// </summary>
+        public bool writeApp(app configinidata)
+        {
+            try
+            {
+                INIIO.WritePrivateProfileString("app", "path", configinidata.Path, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("app", "defaultip", configinidata.DefaultIP, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("app", "autostart", (configinidata.AutoStart == true) ? "Y" : "N", ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("app", "displayData", (configinidata.DisplayData == true) ? "Y" : "N", ".\\appConfig.ini");
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        #endregion
+        #region 服务器IP赋值
+        public sqldata getsqldata()
+        {
+            sqldata operateXMLconfig = new sqldata();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            INIIO.GetPrivateProfileString("sqldata", "serverIP", "", temp, 2 * 1024, ".\\appConfig.ini");
+            // Only the server address is trimmed. Name, user and password keep any surrounding
+            // spaces from the file.
+            operateXMLconfig.SERVERIP = temp.ToString().Trim();
+            INIIO.GetPrivateProfileString("sqldata", "name", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.NAME = temp.ToString();
+            INIIO.GetPrivateProfileString("sqldata", "user", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.USER = temp.ToString();
+            INIIO.GetPrivateProfileString("sqldata", "password", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.PASSWORD = temp.ToString();
+            return operateXMLconfig;
+        }
+
+        /// <summary>
+        /// Writes the same four keys getsqldata reads, as given, with no trimming.
+        /// </summary>
+        public bool savesqldata(sqldata configinidata)
+        {
+            try
+            {
+                INIIO.WritePrivateProfileString("sqldata", "serverIP", configinidata.SERVERIP, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("sqldata", "name", configinidata.NAME, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("sqldata", "user", configinidata.USER, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("sqldata", "password", configinidata.PASSWORD, ".\\appConfig.ini");
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        #endregion
+        #region 后台配置
+        /// <summary>
+        /// 后台应用程序配置文件
+        /// </summary>
+        /// <returns></returns>
+        public backgrounddata getbackgroudConfigIni()
+        {
+            float tmpValue = 0;
+            int tmpInt = 0;
+            backgrounddata operateXMLconfig = new backgrounddata();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            INIIO.GetPrivateProfileString("background", "laserMode", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LASERMODE = temp.ToString().Trim();
+            INIIO.GetPrivateProfileString("background", "leftLaserSensor", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEFTLASERSENSOR = temp.ToString();
+            INIIO.GetPrivateProfileString("background", "rightLaserSensor", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.RIGHTLASERSENSOR = temp.ToString();
+            INIIO.GetPrivateProfileString("background", "frontLaserSensor", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.FRONTLASERSENSOR = temp.ToString();
+            INIIO.GetPrivateProfileString("background", "width", "", temp, 2 * 1024, ".\\appConfig.ini");
+            // A missing or non-integer width gives 0; startDistance, startlength and
+            // leftBeforeRight follow the same rule.
+            if (int.TryParse(temp.ToString().Trim(), out tmpInt))
+                operateXMLconfig.WIDTH = tmpInt;
+            else
+                operateXMLconfig.WIDTH = 0;
+            INIIO.GetPrivateProfileString("background", "startDistance", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (int.TryParse(temp.ToString().Trim(), out tmpInt))
+                operateXMLconfig.STARTDISTANCE = tmpInt;
+            else
+                operateXMLconfig.STARTDISTANCE = 0;
+            INIIO.GetPrivateProfileString("background", "startlength", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (int.TryParse(temp.ToString().Trim(), out tmpInt))
+                operateXMLconfig.STARTLENGTH = tmpInt;
+            else
+                operateXMLconfig.STARTLENGTH = 0;
+            INIIO.GetPrivateProfileString("background", "leftBeforeRight", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (int.TryParse(temp.ToString().Trim(), out tmpInt))
+                operateXMLconfig.LeftBeforeRight = tmpInt;
+            else
+                operateXMLconfig.LeftBeforeRight = 0;
+            // This key is read from the "measure" section, not "background". writeBackgroundConfig
+            // never writes it.
+            INIIO.GetPrivateProfileString("measure", "measuremode", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.MEASUREMODE = temp.ToString();
+            INIIO.GetPrivateProfileString("background", "voice", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.VOICE = temp.ToString();
+            INIIO.GetPrivateProfileString("background", "zj", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.Zj = temp.ToString();
+            INIIO.GetPrivateProfileString("background", "zz", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.Zz = temp.ToString();
+            INIIO.GetPrivateProfileString("background", "角度修正", "", temp, 2 * 1024, ".\\appConfig.ini");
+            // Only an exact "Y" enables it. No trim or case folding is applied here.
+            operateXMLconfig.AngleXz = (temp.ToString() == "Y") ? true : false;
+            INIIO.GetPrivateProfileString("background", "height", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.Height = (temp.ToString()).ToString();
+            INIIO.GetPrivateProfileString("background", "GB1589", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.Gb1589 = temp.ToString();
+            INIIO.GetPrivateProfileString("background", "picture2Dsaved", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.Picture2Dsaved = temp.ToString();
+            // When missing or not an integer, GcQgDistance falls back to 800, not to 0 like the
+            // other numbers in this section.
+            INIIO.GetPrivateProfileString("background", "挂车气管位置", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (int.TryParse(temp.ToString().Trim(), out tmpInt))
+                operateXMLconfig.GcQgDistance = tmpInt;
+            else
+                operateXMLconfig.GcQgDistance = 800;
+            return operateXMLconfig;
+        }
+        /// <summary>
+        /// 写后台应用程序 返回布尔类型
+        /// </summary>
+        /// <param name="equipconfig"></param>
+        /// <returns></returns>
+        public bool writeBackgroundConfig(backgrounddata equipconfig)
+        {
+            try
+            {
+                // Only these six keys are written. startlength, leftBeforeRight, voice, zj, zz,
+                // 角度修正, height, GB1589, picture2Dsaved and 挂车气管位置 keep whatever the file already
+                // holds.
+                INIIO.WritePrivateProfileString("background", "laserMode", equipconfig.LASERMODE, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("background", "leftLaserSensor", equipconfig.LEFTLASERSENSOR, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("background", "rightLaserSensor", equipconfig.RIGHTLASERSENSOR, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("background", "frontLaserSensor", equipconfig.FRONTLASERSENSOR, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("background", "width", equipconfig.WIDTH.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("background", "startDistance", equipconfig.STARTDISTANCE.ToString(), ".\\appConfig.ini");
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        #endregion
+        #region 设备IP配置
+        /// <summary>
+        /// 读取设备IP配置
+        /// </summary>
+        /// <returns></returns>
+        public IPdata getIPConfigIni()
+        {
+            float tmpValue = 0;
+            int tmpInt = 0;
+            IPdata operateXMLconfig = new IPdata();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            INIIO.GetPrivateProfileString("IP", "leftLaserSensorIP", "", temp, 2 * 1024, ".\\appConfig.ini");
+            // Only the left sensor address is trimmed. The other addresses and all ports are kept
+            // as raw strings and are never parsed as numbers.
+            operateXMLconfig.LEFTLASERSENSORIP = temp.ToString().Trim();
+            INIIO.GetPrivateProfileString("IP", "rightLaserSensorIP", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.RIGHTLASERSENSORIP = temp.ToString();
+            INIIO.GetPrivateProfileString("IP", "frontLaserSensorIP", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.FRONTLASERSENSORIP = temp.ToString();
+            INIIO.GetPrivateProfileString("IP", "leftLaserPort", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.Leftlaserport = temp.ToString();
+            INIIO.GetPrivateProfileString("IP", "rightLaserPort", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.Rightlaserport = temp.ToString();
+            INIIO.GetPrivateProfileString("IP", "frontLaserPort", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.Frontlaserport = temp.ToString();
+            INIIO.GetPrivateProfileString("IP", "LEDIP", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEDIP = temp.ToString();
+            INIIO.GetPrivateProfileString("IP", "LEDport", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEDPORT = temp.ToString();
+            INIIO.GetPrivateProfileString("IP", "cameraIP", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.CAMERAIP = temp.ToString();
+            INIIO.GetPrivateProfileString("IP", "cameraPort", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.CAMERAPORT = temp.ToString();
+            return operateXMLconfig;
+        }
+        /// <summary>
+        /// 写设备IP配置 返回布尔类型
+        /// </summary>
+        /// <param name="equipconfig"></param>
+        /// <returns></returns>
+        public bool writeIPConfig(IPdata equipconfig)
+        {
+            try
+            {
+                // Writes back the ten keys getIPConfigIni reads, as given.
+                INIIO.WritePrivateProfileString("IP", "leftLaserSensorIP", equipconfig.LEFTLASERSENSORIP, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("IP", "rightLaserSensorIP", equipconfig.RIGHTLASERSENSORIP, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("IP", "frontLaserSensorIP", equipconfig.FRONTLASERSENSORIP, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("IP", "leftLaserPort", equipconfig.Leftlaserport, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("IP", "rightLaserPort", equipconfig.Rightlaserport, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("IP", "frontLaserPort", equipconfig.Frontlaserport, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("IP", "LEDIP", equipconfig.LEDIP, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("IP", "LEDport", equipconfig.LEDPORT, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("IP", "cameraIP", equipconfig.CAMERAIP, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("IP", "cameraPort", equipconfig.CAMERAPORT, ".\\appConfig.ini");
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        #endregion
+        #region LED配置信息
+        /// <summary>
+        /// 读取LED配置信息
+        /// </summary>
+        /// <returns></returns>
+        public leddata getLEDConfigIni()
+        {
+            float tmpValue = 0;
+            int tmpInt = 0;
+            leddata operateXMLconfig = new leddata();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            // Only the exact value "是" turns the display on. Anything else, including a missing
+            // key, leaves it off.
+            INIIO.GetPrivateProfileString("LED", "LED屏", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (temp.ToString() == "是") 
+                operateXMLconfig.LED = true;
+            else
+                operateXMLconfig.LED = false;
+            INIIO.GetPrivateProfileString("LED", "LED通讯", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEDTYPE = temp.ToString();
+            INIIO.GetPrivateProfileString("LED", "LED串口", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEDCOM = temp.ToString();
+            INIIO.GetPrivateProfileString("LED", "LED配置字", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEDSTRING = temp.ToString();
+            INIIO.GetPrivateProfileString("LED", "LEDIP", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEDIP = temp.ToString();
+            INIIO.GetPrivateProfileString("LED", "LEDport", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEDPORT = temp.ToString();
+            return operateXMLconfig;
+        }
+        #endregion
+        #region 补偿系数
+        /// <summary>
+        /// 读取补偿系数
+        /// </summary>
+        /// <returns></returns>
+        public amendatoryData getAmendatoryConfigIni()
+        {
+            double tmpValue = 0;
+            int tmpInt = 0;
+            amendatoryData operateXMLconfig = new amendatoryData();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            // The five amendatory factors default to 1 when missing or unparsable. The
+            // compensations and sensor angles below default to 0.
+            INIIO.GetPrivateProfileString("补偿参数", "leftwidthamendatory", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (double.TryParse(temp.ToString(), out tmpValue))
+                operateXMLconfig.Leftwidthamendatory = tmpValue;
+            else
+                operateXMLconfig.Leftwidthamendatory = 1;
+            INIIO.GetPrivateProfileString("补偿参数", "leftheightamendatory", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (double.TryParse(temp.ToString(), out tmpValue))
+                operateXMLconfig.Leftheightamendatory = tmpValue;
+            else
+                operateXMLconfig.Leftheightamendatory = 1;
+            INIIO.GetPrivateProfileString("补偿参数", "rightwidthamendatory", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (double.TryParse(temp.ToString(), out tmpValue))
+                operateXMLconfig.Rightwidthamendatory = tmpValue;
+            else
+                operateXMLconfig.Rightwidthamendatory = 1;
+            INIIO.GetPrivateProfileString("补偿参数", "rightheightamendatory", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (double.TryParse(temp.ToString(), out tmpValue))
+                operateXMLconfig.Rightheightamendatory = tmpValue;
+            else
+                operateXMLconfig.Rightheightamendatory = 1;
+            INIIO.GetPrivateProfileString("补偿参数", "frontamendatory", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (double.TryParse(temp.ToString(), out tmpValue))
+                operateXMLconfig.Frontamendatory = tmpValue;
+            else
+                operateXMLconfig.Frontamendatory = 1;
+            INIIO.GetPrivateProfileString("补偿参数", "vehiclewidthcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
+            // The vehicle compensations are parsed as integers, so a stored value with a fraction
+            // part reads back as 0.
+            if (int.TryParse(temp.ToString(), out tmpInt))
+                operateXMLconfig.Vehiclewidthcompensation = tmpInt;
+            else
+                operateXMLconfig.Vehiclewidthcompensation = 0;
+            INIIO.GetPrivateProfileString("补偿参数", "vehicleheightcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (int.TryParse(temp.ToString(), out tmpInt))
+                operateXMLconfig.Vehicleheightcompensation = tmpInt;
+            else
+                operateXMLconfig.Vehicleheightcompensation = 0;
+            INIIO.GetPrivateProfileString("补偿参数", "vehiclelengthcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (int.TryParse(temp.ToString(), out tmpInt))
+                operateXMLconfig.Vehiclelengthcompensation = tmpInt;
+            else
+                operateXMLconfig.Vehiclelengthcompensation = 0;
+            INIIO.GetPrivateProfileString("补偿参数", "vehiclelbheightcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (int.TryParse(temp.ToString(), out tmpInt))
+                operateXMLconfig.Vehiclelbheightcompensation = tmpInt;
+            else
+                operateXMLconfig.Vehiclelbheightcompensation = 0;
+            INIIO.GetPrivateProfileString("补偿参数", "vehicleqylengthcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (int.TryParse(temp.ToString(), out tmpInt))
+                operateXMLconfig.Vehicleqylengthcompensation = tmpInt;
+            else
+                operateXMLconfig.Vehicleqylengthcompensation = 0;
+            INIIO.GetPrivateProfileString("补偿参数", "vehiclehclengthcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (int.TryParse(temp.ToString(), out tmpInt))
+                operateXMLconfig.Vehiclehclengthcompensation = tmpInt;
+            else
+                operateXMLconfig.Vehiclehclengthcompensation = 0;
+            // Sensor angles are parsed as doubles and default to 0.
+            INIIO.GetPrivateProfileString("补偿参数", "leftSensorAngle", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (double.TryParse(temp.ToString(), out tmpValue))
+                operateXMLconfig.LeftSensorAngle = tmpValue;
+            else
+                operateXMLconfig.LeftSensorAngle = 0;
+            INIIO.GetPrivateProfileString("补偿参数", "rightSensorAngle", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (double.TryParse(temp.ToString(), out tmpValue))
+                operateXMLconfig.RightSensorAngle = tmpValue;
+            else
+                operateXMLconfig.RightSensorAngle = 0;
+            INIIO.GetPrivateProfileString("补偿参数", "frontSensorAngle", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (double.TryParse(temp.ToString(), out tmpValue))
+                operateXMLconfig.FrontSensorAngle = tmpValue;
+            else
+                operateXMLconfig.FrontSensorAngle = 0;
+            return operateXMLconfig;
+        }
+        /// <summary>
+        /// 写补偿系数 返回布尔类型
+        /// </summary>
+        /// <param name="amendatorydata"></param>
+        /// <returns></returns>
+        public bool writeAmendatoryConfig(amendatoryData amendatorydata)
+        {
+            try
+            {
+                // The keys written here match getAmendatoryConfigIni except
+                // vehiclehclengthcompensation, which this method does not write, so a save leaves
+                // its stored value unchanged.
+                INIIO.WritePrivateProfileString("补偿参数", "leftwidthamendatory", (amendatorydata.Leftwidthamendatory).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "leftheightamendatory", (amendatorydata.Leftheightamendatory).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "rightwidthamendatory", (amendatorydata.Rightwidthamendatory).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "rightheightamendatory", (amendatorydata.Rightheightamendatory).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "frontamendatory", (amendatorydata.Frontamendatory).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehiclewidthcompensation", (amendatorydata.Vehiclewidthcompensation).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehicleheightcompensation", (amendatorydata.Vehicleheightcompensation).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehiclelengthcompensation", (amendatorydata.Vehiclelengthcompensation).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehiclelbheightcompensation", (amendatorydata.Vehiclelbheightcompensation).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehicleqylengthcompensation", (amendatorydata.Vehicleqylengthcompensation).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "leftSensorAngle", (amendatorydata.LeftSensorAngle).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "rightSensorAngle", (amendatorydata.RightSensorAngle).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "frontSensorAngle", (amendatorydata.FrontSensorAngle).ToString(), ".\\appConfig.ini");
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        #endregion
+        #region 摄像头
+        /// <summary>
+        /// 读取摄像头配置
+        /// </summary>
+        /// <returns></returns>
+        public cameraInfConfig getCameraConfigIni()
+        {
+            int tmpInt = 0;
+            cameraInfConfig operateXMLconfig = new cameraInfConfig();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            INIIO.GetPrivateProfileString("CAMERA", "frontCameraIP", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.FrontCameraIP = temp.ToString();
+            // A missing or non-numeric port gives 0; backPort follows the same rule.
+            INIIO.GetPrivateProfileString("CAMERA", "frontPort", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (int.TryParse(temp.ToString(), out tmpInt))
+                operateXMLconfig.FrontPort = tmpInt;
+            else
+                operateXMLconfig.FrontPort = 0;
+            INIIO.GetPrivateProfileString("CAMERA", "frontLoginName", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.FrontLoginName = temp.ToString();
+            INIIO.GetPrivateProfileString("CAMERA", "frontLoginPassword", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.FrontLoginPassword = temp.ToString();
+            INIIO.GetPrivateProfileString("CAMERA", "backCameraIP", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.BackCameraIP = temp.ToString();
+            INIIO.GetPrivateProfileString("CAMERA", "backPort", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (int.TryParse(temp.ToString(), out tmpInt))
+                operateXMLconfig.BackPort = tmpInt;
+            else
+                operateXMLconfig.BackPort = 0;
+            INIIO.GetPrivateProfileString("CAMERA", "backLoginName", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.BackLoginName = temp.ToString();
+            INIIO.GetPrivateProfileString("CAMERA", "backLoginPassword", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.BackLoginPassword = temp.ToString();
+            INIIO.GetPrivateProfileString("CAMERA", "frontIsUsed", "", temp, 2 * 1024, ".\\appConfig.ini");
+            // ToUpper makes both "y" and "Y" enable a camera. The other Y/N flags in this class
+            // need an uppercase "Y".
+            if (temp.ToString().ToUpper() == "Y")
+                operateXMLconfig.FrontIsUsed = true;
+            else
+                operateXMLconfig.FrontIsUsed = false;
+            INIIO.GetPrivateProfileString("CAMERA", "backIsUsed", "", temp, 2 * 1024, ".\\appConfig.ini");
+            if (temp.ToString().ToUpper() == "Y")
+                operateXMLconfig.BackIsUsed = true;
+            else
+                operateXMLconfig.BackIsUsed = false;
+            return operateXMLconfig;
+        }
+        #endregion
+        #region MCU配置信息
+        /// <summary>
+        /// 读取MCU配置信息
+        /// </summary>
+        /// <returns></returns>
+        public MCUdata getMCUConfigIni()
+        {
+            float tmpValue = 0;
+            int tmpInt = 0;
+            MCUdata operateXMLconfig = new MCUdata();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            // Fills LEDCOM and LEDSTRING from the keys 串口 and 配置字. The FPGA reader uses the same
+            // key names under its own section.
+            INIIO.GetPrivateProfileString("MCU配置信息", "串口", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEDCOM = temp.ToString();
+            INIIO.GetPrivateProfileString("MCU配置信息", "配置字", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEDSTRING = temp.ToString();
+            return operateXMLconfig;
+        }
+        #endregion
+        #region FPGA配置信息
+        /// <summary>
+        /// 读取FPGA配置信息
+        /// </summary>
+        /// <returns></returns>
+        public FPGAdata getFPGAConfigIni()
+        {
+            float tmpValue = 0;
+            int tmpInt = 0;
+            FPGAdata operateXMLconfig = new FPGAdata();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            // Same key names as the MCU section, read from the FPGA section.
+            INIIO.GetPrivateProfileString("FPGA配置信息", "串口", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEDCOM = temp.ToString();
+            INIIO.GetPrivateProfileString("FPGA配置信息", "配置字", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.LEDSTRING = temp.ToString();
+            return operateXMLconfig;
+        }
+        #endregion
+        #region 打印设备
+        /// <summary>
+        /// 读取打印设备配置
+        /// </summary>
+        /// <returns></returns>
+        public printerConfig getPrinterConfigIni()
+        {
+            printerConfig operateXMLconfig = new printerConfig();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            INIIO.GetPrivateProfileString("打印设备", "printerName", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.PrinterName = temp.ToString();
+            // IsAutoPrint is returned as the raw string; no Y/N conversion is applied.
+            INIIO.GetPrivateProfileString("打印设备", "isAutoPrint", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.IsAutoPrint = temp.ToString();
+            return operateXMLconfig;
+        }
+        #endregion
+        #region 站点信息
+        /// <summary>
+        /// 读取站点信息
+        /// </summary>
+        /// <returns></returns>
+        public stationInf getStationInfIni()
+        {
+            stationInf operateXMLconfig = new stationInf();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            // Missing keys give empty strings, since every default here is "".
+            INIIO.GetPrivateProfileString("stationInf", "stationName", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.StationName = temp.ToString();
+            INIIO.GetPrivateProfileString("stationInf", "platePrefix", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.PlatePrefix = temp.ToString();
+            INIIO.GetPrivateProfileString("stationInf", "stationAdd", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.StationAdd = temp.ToString();
+            INIIO.GetPrivateProfileString("stationInf", "stationTel", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.StationTel = temp.ToString();
+            INIIO.GetPrivateProfileString("stationInf", "equipName", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.EquipName = temp.ToString();
+            INIIO.GetPrivateProfileString("stationInf", "equipManu", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.EquipManu = temp.ToString();
+            INIIO.GetPrivateProfileString("stationInf", "equipNumber", "", temp, 2 * 1024, ".\\appConfig.ini");
+            operateXMLconfig.EquipNumber = temp.ToString();
+            return operateXMLconfig;
+        }
+        /// <summary>
+        /// Writes the seven keys getStationInfIni reads, as given.
+        /// </summary>
+        public bool saveStationInfIni(stationInf configinidata)
+        {
+            try
+            {
+                INIIO.WritePrivateProfileString("stationInf", "stationName", configinidata.StationName, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "platePrefix", configinidata.PlatePrefix, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "stationAdd", configinidata.StationAdd, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "stationTel", configinidata.StationTel, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "equipName", configinidata.EquipName, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "equipManu", configinidata.EquipManu, ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("stationInf", "equipNumber", configinidata.EquipNumber, ".\\appConfig.ini");
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        #endregion
+        #region 通道设置
+        /// <summary>
+        /// 写通道设置 返回布尔类型
+        /// </summary>
+        /// <param name="configinidata"></param>
+        /// <returns></returns>
+        public bool saveChanelConfigIni(CHANELdata configinidata)
+        {
+            try
+            {
+                // Each photo-sensor setting is joined as "index,effective", the form
+                // getChanelConfigIni splits on ','. Lookups go by key, so the write order does not
+                // have to match the read order.
+                INIIO.WritePrivateProfileString("通道设置", "左轴重", configinidata.LEFTZZ.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("通道设置", "右轴重", configinidata.RIGHTZZ.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("通道设置", "轴距光电", configinidata.Zjgd.ToString()+","+ configinidata.Zjgdeffctive.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("通道设置", "轴重到位光电", configinidata.Zzdwgd.ToString()+","+ configinidata.Zzdwgdeffctive.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("通道设置", "轴重进光电", configinidata.Zzjgd.ToString() + "," + configinidata.Zzjgdeffctive.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("通道设置", "轴重出光电", configinidata.Zzcgd.ToString() + "," + configinidata.Zzcgdeffctive.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("通道设置", "轴重测试光电", configinidata.Zztestgd.ToString() + "," + configinidata.Zztestgdeffctive.ToString(), ".\\appConfig.ini");
+                return true;
+            }
+            catch
+            {
+                return false;
+            }
+        }
+        /// <summary>
+        /// Reads the channel settings. The axle entries are plain integers that default to 0, and
+        /// the sensor entries are comma pairs; see the note on the first pair below.
+        /// </summary>
+        public CHANELdata getChanelConfigIni()
+        {
+            float tmpValue = 0;
+            int tmpInt = 0;
+            CHANELdata operateXMLconfig = new CHANELdata();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            try
+            {
+                INIIO.GetPrivateProfileString("通道设置", "左轴重", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString(), out tmpInt))
+                    operateXMLconfig.LEFTZZ = tmpInt;
+                else
+                    operateXMLconfig.LEFTZZ = 0;
+                INIIO.GetPrivateProfileString("通道设置", "右轴重", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString(), out tmpInt))
+                    operateXMLconfig.RIGHTZZ = tmpInt;
+                else
+                    operateXMLconfig.RIGHTZZ = 0;
+                // Channel entries are "index,effective", so "3,1" gives Zjgd 3 and Zjgdeffctive 1.
+                // A missing entry, or one without a comma, throws at index [1]. The catch then
+                // leaves the effective value here and all later channel fields at their
+                // constructed values. LEFTZZ and RIGHTZZ are read first and are not affected.
+                INIIO.GetPrivateProfileString("通道设置", "轴距光电", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
+                    operateXMLconfig.Zjgd = tmpInt;
+                else
+                    operateXMLconfig.Zjgd = 0;
+                if (int.TryParse(temp.ToString().Split(',')[1], out tmpInt))
+                    operateXMLconfig.Zjgdeffctive = tmpInt;
+                else
+                    operateXMLconfig.Zjgdeffctive = 0;
+                INIIO.GetPrivateProfileString("通道设置", "轴重进光电", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
+                    operateXMLconfig.Zzjgd = tmpInt;
+                else
+                    operateXMLconfig.Zzjgd = 0;
+                if (int.TryParse(temp.ToString().Split(',')[1], out tmpInt))
+                    operateXMLconfig.Zzjgdeffctive = tmpInt;
+                else
+                    operateXMLconfig.Zzjgdeffctive = 0;
+                INIIO.GetPrivateProfileString("通道设置", "轴重到位光电", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
+                    operateXMLconfig.Zzdwgd = tmpInt;
+                else
+                    operateXMLconfig.Zzdwgd = 0;
+                if (int.TryParse(temp.ToString().Split(',')[1], out tmpInt))
+                    operateXMLconfig.Zzdwgdeffctive = tmpInt;
+                else
+                    operateXMLconfig.Zzdwgdeffctive = 0;
+                INIIO.GetPrivateProfileString("通道设置", "轴重出光电", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
+                    operateXMLconfig.Zzcgd = tmpInt;
+                else
+                    operateXMLconfig.Zzcgd = 0;
+                if (int.TryParse(temp.ToString().Split(',')[1], out tmpInt))
+                    operateXMLconfig.Zzcgdeffctive = tmpInt;
+                else
+                    operateXMLconfig.Zzcgdeffctive = 0;
+                INIIO.GetPrivateProfileString("通道设置", "轴重测试光电", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
+                    operateXMLconfig.Zztestgd = tmpInt;
+                else
+                    operateXMLconfig.Zztestgd = 0;
+                if (int.TryParse(temp.ToString().Split(',')[1], out tmpInt))
+                    operateXMLconfig.Zztestgdeffctive = tmpInt;
+                else
+                    operateXMLconfig.Zztestgdeffctive = 0;
+            }
+            catch
+            {
+            }
+            return operateXMLconfig;
+        }
+        #endregion
+        #region 扭力系数
+        /// <summary>
+        /// 读取扭力系数
+        /// </summary>
+        /// <returns></returns>
+        public forcexs getForceConfigIni()
+        {
+            double tmpValue = 0;
+            int tmpInt = 0;
+            forcexs operateXMLconfig = new forcexs();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            // Nothing in this block indexes into a split, so every field gets either its parsed
+            // value or 0.
+            try
+            {
+                INIIO.GetPrivateProfileString("扭力系数", "左轴重", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (double.TryParse(temp.ToString(), out tmpValue))
+                    operateXMLconfig.Leftzz = tmpValue;
+                else
+                    operateXMLconfig.Leftzz = 0;
+                INIIO.GetPrivateProfileString("扭力系数", "右轴重", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (double.TryParse(temp.ToString(), out tmpValue))
+                    operateXMLconfig.Rightzz = tmpValue;
+                else
+                    operateXMLconfig.Rightzz = 0;
+                INIIO.GetPrivateProfileString("扭力系数", "左轴重零点", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString(), out tmpInt))
+                    operateXMLconfig.Leftzzzero = tmpInt;
+                else
+                    operateXMLconfig.Leftzzzero = 0;
+                INIIO.GetPrivateProfileString("扭力系数", "右轴重零点", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString(), out tmpInt))
+                    operateXMLconfig.Rightzzzero = tmpInt;
+                else
+                    operateXMLconfig.Rightzzzero = 0;
+                // FilterPoints comes from the "数据处理" section, although it is returned with the
+                // torque factors.
+                INIIO.GetPrivateProfileString("数据处理", "过滤点数", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString(), out tmpInt))
+                    operateXMLconfig.FilterPoints = tmpInt;
+                else
+                    operateXMLconfig.FilterPoints = 0;
+            }
+            catch
+            {
+            }
+            return operateXMLconfig;
+        }
+        #endregion
+        #region 整备质量
+        /// <summary>
+        /// 读取整备质量配置
+        /// </summary>
+        /// <returns></returns>
+        public zbzlConfigData getZbzlConfigIni()
+        {
+            double tmpValue = 0;
+            int tmpInt = 0;
+            zbzlConfigData operateXMLconfig = new zbzlConfigData();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            try
+            {
+                // Missing or non-integer entries give 0 for all three values.
+                INIIO.GetPrivateProfileString("整备质量", "方式", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString(), out tmpInt))
+                    operateXMLconfig.TestMethod = tmpInt;
+                else
+                    operateXMLconfig.TestMethod = 0;
+                INIIO.GetPrivateProfileString("整备质量", "稳定重量", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString(), out tmpInt))
+                    operateXMLconfig.StableWeight = tmpInt;
+                else
+                    operateXMLconfig.StableWeight = 0;
+                INIIO.GetPrivateProfileString("整备质量", "稳定时间", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString(), out tmpInt))
+                    operateXMLconfig.StatbleTime = tmpInt;
+                else
+                    operateXMLconfig.StatbleTime = 0;
+            }
+            catch
+            {
+            }
+            return operateXMLconfig;
+        }
+        /// <summary>
+        /// Writes the three keys getZbzlConfigIni reads, as plain integers.
+        /// </summary>
+        public bool saveZbzlConfigData(zbzlConfigData judgedata)
+        {
+            INIIO.WritePrivateProfileString("整备质量", "方式", judgedata.TestMethod.ToString(),
+                ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("整备质量", "稳定重量", judgedata.StableWeight.ToString(),
+                ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("整备质量", "稳定时间", judgedata.StatbleTime.ToString(),
+                ".\\appConfig.ini");
+            // The result is always true; a failed write cannot be seen from it.
+            return true;
+        }
+        #endregion
+        #region 判断标准
+        /// <summary>
+        /// 写判断标准限值
+        /// </summary>
+        /// <returns></returns>
+        public bool saveJudgeConfigData(judgeConfigData judgedata)
+        {
+            // Every tolerance entry is written with the "|" operator and both flags set to "Y".
+            // After a save, getJudgeConfigIni therefore reads both enables as true and the
+            // combined flag as false, and an "&" or "N" typed into the file by hand is replaced.
+            // Example: 50 and 1.5 are stored as "50,Y;|;1.5,Y".
+            INIIO.WritePrivateProfileString("判断标准", "xz", judgedata.AbsErrorValue.ToString() + ",Y;|;" + judgedata.RelativeErrorValue.ToString() + ",Y",
+                ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xcxz", judgedata.xcAbsErrorValue.ToString() + ",Y;|;" + judgedata.xcRelativeErrorValue.ToString() + ",Y",
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "lbxz", judgedata.lbAbsErrorValue.ToString() + ",Y;|;" + judgedata.lbRelativeErrorValue.ToString() + ",Y",
+                ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xclbxz", judgedata.xclbAbsErrorValue.ToString() + ",Y;|;" + judgedata.xclbRelativeErrorValue.ToString() + ",Y",
+                ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "zjxz", judgedata.zjAbsErrorValue.ToString() + ",Y;|;" + judgedata.zjRelativeErrorValue.ToString() + ",Y",
+                ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xczjxz", judgedata.xczjAbsErrorValue.ToString() + ",Y;|;" + judgedata.xczjRelativeErrorValue.ToString() + ",Y",
+                ".\\appConfig.ini"); 
+            // The weight entries are written without flags or operator, as "abs,rel", which is the
+            // form getJudgeConfigIni splits on ','.
+            INIIO.WritePrivateProfileString("判断标准", "重中型整备质量", judgedata.ZzxzzabsError.ToString() + "," + judgedata.ZzxzzrelError.ToString(),
+                ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "轻微型整备质量", judgedata.QwxzzabsError.ToString() + "," + judgedata.QwxzzrelError.ToString(),
+                ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "低速汽车", judgedata.DszzabsError.ToString() + "," + judgedata.DszzrelError.ToString(),
+                ".\\appConfig.ini");
+            // The result is always true; a failed write cannot be seen from it.
+            return true;
+        }
+        /// <summary>
+        /// 写判断项目
+        /// </summary>
+        /// <returns></returns>
+        public bool saveJudgeItemData(judgeConfigData judgedata)
+        {
+            // Each item flag is stored as "Y" or "N". getJudgeConfigIni treats only "Y" as true,
+            // so the flags read back unchanged.
+            INIIO.WritePrivateProfileString("判断标准", "length",(judgedata.Length?"Y":"N"),
+                 ".\\appConfig.ini");
+             INIIO.WritePrivateProfileString("判断标准", "width", (judgedata.Width ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "height", (judgedata.Height ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "lbheight", (judgedata.Lbheight ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "hxlength", (judgedata.Hxlength ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "hxwidth", (judgedata.Hxwidth ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "hxheight", (judgedata.Hxheight ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "zj", (judgedata.Zj ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "zz", (judgedata.Zz ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "detailReport", (judgedata.Detailreport ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xclength", (judgedata.xcLength ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xcwidth", (judgedata.xcWidth ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xcheight", (judgedata.xcHeight ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xclbheight", (judgedata.xcLbheight ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xchxlength", (judgedata.xcHxlength ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xchxwidth", (judgedata.xcHxwidth ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xchxheight", (judgedata.xcHxheight ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xczj", (judgedata.xcZj ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xczz", (judgedata.xcZz ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            INIIO.WritePrivateProfileString("判断标准", "xcdetailReport", (judgedata.Xcdetailreport ? "Y" : "N"),
+                 ".\\appConfig.ini");
+            return true;
+        }
+        public judgeConfigData getJudgeConfigIni()
+        {
+            double tmpValue = 0;
+            int tmpInt = 0;
+            judgeConfigData operateXMLconfig = new judgeConfigData();
+            StringBuilder temp = new StringBuilder();
+            temp.Length = 2 * 1024;
+            try
+            {
+                // Each tolerance entry has the form "abs,flag;op;rel,flag". Splitting on ';' gives
+                // three parts. Part 0 holds the absolute limit and its flag, part 1 the operator,
+                // and part 2 the relative limit and its flag. For "50,Y;|;1.5,Y" this yields
+                // AbsErrorValue 50, RelativeErrorValue 1.5, both enables true and IsAbsAndRelative
+                // false. An empty or shorter entry throws at index [1] or [2]. The empty catch
+                // then returns the object with every field from that point on left at its
+                // constructed value.
+                INIIO.GetPrivateProfileString("判断标准", "xz", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
+                    operateXMLconfig.AbsErrorValue = tmpInt;
+                else
+                    operateXMLconfig.AbsErrorValue = 0;
+                // ToString on save and TryParse here both follow the current culture. With a comma
+                // as decimal separator, a stored "1,5,Y" would split at the first comma and read
+                // back as 1.
+                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                    operateXMLconfig.RelativeErrorValue = tmpValue;
+                else
+                    operateXMLconfig.RelativeErrorValue = 0;
+
+                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                    operateXMLconfig.AbsErrorEnable = true;
+                else
+                    operateXMLconfig.AbsErrorEnable = false;
+                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                    operateXMLconfig.RelativeErrorEnable = true;
+                else
+                    operateXMLconfig.RelativeErrorEnable = false;
+                // Only a middle part of exactly "&" turns on the combined check; "|" or anything
+                // else leaves it false.
+                if (temp.ToString().Split(';')[1].ToString() == "&")
+                    operateXMLconfig.IsAbsAndRelative = true;
+                else
+                    operateXMLconfig.IsAbsAndRelative = false;
+
+                INIIO.GetPrivateProfileString("判断标准", "xcxz", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
+                    operateXMLconfig.xcAbsErrorValue = tmpInt;
+                else
+                    operateXMLconfig.xcAbsErrorValue = 0;
+                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                    operateXMLconfig.xcRelativeErrorValue = tmpValue;
+                else
+                    operateXMLconfig.xcRelativeErrorValue = 0;
+
+                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                    operateXMLconfig.xcAbsErrorEnable = true;
+                else
+                    operateXMLconfig.xcAbsErrorEnable = false;
+                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                    operateXMLconfig.xcRelativeErrorEnable = true;
+                else
+                    operateXMLconfig.xcRelativeErrorEnable = false;
+                if (temp.ToString().Split(';')[1].ToString() == "&")
+                    operateXMLconfig.xcIsAbsAndRelative = true;
+                else
+                    operateXMLconfig.xcIsAbsAndRelative = false;
+
+                INIIO.GetPrivateProfileString("判断标准", "lbxz", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
+                    operateXMLconfig.lbAbsErrorValue = tmpInt;
+                else
+                    operateXMLconfig.lbAbsErrorValue = 0;
+                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                    operateXMLconfig.lbRelativeErrorValue = tmpValue;
+                else
+                    operateXMLconfig.lbRelativeErrorValue = 0;
+
+                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                    operateXMLconfig.lbAbsErrorEnable = true;
+                else
+                    operateXMLconfig.lbAbsErrorEnable = false;
+                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                    operateXMLconfig.lbRelativeErrorEnable = true;
+                else
+                    operateXMLconfig.lbRelativeErrorEnable = false;
+                if (temp.ToString().Split(';')[1].ToString() == "&")
+                    operateXMLconfig.lbIsAbsAndRelative = true;
+                else
+                    operateXMLconfig.lbIsAbsAndRelative = false;
+
+                INIIO.GetPrivateProfileString("判断标准", "xclbxz", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
+                    operateXMLconfig.xclbAbsErrorValue = tmpInt;
+                else
+                    operateXMLconfig.xclbAbsErrorValue = 0;
+                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                    operateXMLconfig.xclbRelativeErrorValue = tmpValue;
+                else
+                    operateXMLconfig.xclbRelativeErrorValue = 0;
+
+                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                    operateXMLconfig.xclbAbsErrorEnable = true;
+                else
+                    operateXMLconfig.xclbAbsErrorEnable = false;
+                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                    operateXMLconfig.xclbRelativeErrorEnable = true;
+                else
+                    operateXMLconfig.xclbRelativeErrorEnable = false;
+                if (temp.ToString().Split(';')[1].ToString() == "&")
+                    operateXMLconfig.xclbIsAbsAndRelative = true;
+                else
+                    operateXMLconfig.xclbIsAbsAndRelative = false;
+
+                INIIO.GetPrivateProfileString("判断标准", "zjxz", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
+                    operateXMLconfig.zjAbsErrorValue = tmpInt;
+                else
+                    operateXMLconfig.zjAbsErrorValue = 0;
+                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                    operateXMLconfig.zjRelativeErrorValue = tmpValue;
+                else
+                    operateXMLconfig.zjRelativeErrorValue = 0;
+
+                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                    operateXMLconfig.zjAbsErrorEnable = true;
+                else
+                    operateXMLconfig.zjAbsErrorEnable = false;
+                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                    operateXMLconfig.zjRelativeErrorEnable = true;
+                else
+                    operateXMLconfig.zjRelativeErrorEnable = false;
+                if (temp.ToString().Split(';')[1].ToString() == "&")
+                    operateXMLconfig.zjIsAbsAndRelative = true;
+                else
+                    operateXMLconfig.zjIsAbsAndRelative = false;
+
+                INIIO.GetPrivateProfileString("判断标准", "xczjxz", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
+                    operateXMLconfig.xczjAbsErrorValue = tmpInt;
+                else
+                    operateXMLconfig.xczjAbsErrorValue = 0;
+                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                    operateXMLconfig.xczjRelativeErrorValue = tmpValue;
+                else
+                    operateXMLconfig.xczjRelativeErrorValue = 0;
+
+                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                    operateXMLconfig.xczjAbsErrorEnable = true;
+                else
+                    operateXMLconfig.xczjAbsErrorEnable = false;
+                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                    operateXMLconfig.xczjRelativeErrorEnable = true;
+                else
+                    operateXMLconfig.xczjRelativeErrorEnable = false;
+                if (temp.ToString().Split(';')[1].ToString() == "&")
+                    operateXMLconfig.xczjIsAbsAndRelative = true;
+                else
+                    operateXMLconfig.xczjIsAbsAndRelative = false;
+
+
+                // These item flags are reached only when all six tolerance entries above split
+                // into three ';' parts, each with a ',' in parts 0 and 2. Otherwise the catch
+                // skips them and they keep their constructed values.
+                INIIO.GetPrivateProfileString("判断标准", "length", "", temp, 2 * 1024, ".\\appConfig.ini");
+                // Only an exact "Y" counts; "y" or " Y" read as false.
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.Length = true;
+                else
+                    operateXMLconfig.Length = false;
+                INIIO.GetPrivateProfileString("判断标准", "width", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.Width = true;
+                else
+                    operateXMLconfig.Width = false;
+                INIIO.GetPrivateProfileString("判断标准", "height", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.Height = true;
+                else
+                    operateXMLconfig.Height = false;
+                INIIO.GetPrivateProfileString("判断标准", "hxlength", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.Hxlength = true;
+                else
+                    operateXMLconfig.Hxlength = false;
+                INIIO.GetPrivateProfileString("判断标准", "hxwidth", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.Hxwidth = true;
+                else
+                    operateXMLconfig.Hxwidth = false;
+                INIIO.GetPrivateProfileString("判断标准", "hxheight", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.Hxheight = true;
+                else
+                    operateXMLconfig.Hxheight = false;
+                INIIO.GetPrivateProfileString("判断标准", "lbheight", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.Lbheight = true;
+                else
+                    operateXMLconfig.Lbheight = false;
+                INIIO.GetPrivateProfileString("判断标准", "zj", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.Zj = true;
+                else
+                    operateXMLconfig.Zj = false;
+                INIIO.GetPrivateProfileString("判断标准", "zz", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.Zz = true;
+                else
+                    operateXMLconfig.Zz = false;
+                INIIO.GetPrivateProfileString("判断标准", "detailReport", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.Detailreport = true;
+                else
+                    operateXMLconfig.Detailreport = false;
+
+                INIIO.GetPrivateProfileString("判断标准", "xclength", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.xcLength = true;
+                else
+                    operateXMLconfig.xcLength = false;
+                INIIO.GetPrivateProfileString("判断标准", "xcwidth", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.xcWidth = true;
+                else
+                    operateXMLconfig.xcWidth = false;
+                INIIO.GetPrivateProfileString("判断标准", "xcheight", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.xcHeight = true;
+                else
+                    operateXMLconfig.xcHeight = false;
+                INIIO.GetPrivateProfileString("判断标准", "xchxlength", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.xcHxlength = true;
+                else
+                    operateXMLconfig.xcHxlength = false;
+                INIIO.GetPrivateProfileString("判断标准", "xchxwidth", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.xcHxwidth = true;
+                else
+                    operateXMLconfig.xcHxwidth = false;
+                INIIO.GetPrivateProfileString("判断标准", "xchxheight", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.xcHxheight = true;
+                else
+                    operateXMLconfig.xcHxheight = false;
+                INIIO.GetPrivateProfileString("判断标准", "xclbheight", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.xcLbheight = true;
+                else
+                    operateXMLconfig.xcLbheight = false;
+                INIIO.GetPrivateProfileString("判断标准", "xczj", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.xcZj = true;
+                else
+                    operateXMLconfig.xcZj = false;
+                INIIO.GetPrivateProfileString("判断标准", "xczz", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.xcZz = true;
+                else
+                    operateXMLconfig.xcZz = false;
+                INIIO.GetPrivateProfileString("判断标准", "xcdetailReport", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (temp.ToString() == "Y")
+                    operateXMLconfig.Xcdetailreport = true;
+                else
+                    operateXMLconfig.Xcdetailreport = false;
+                // The weight limits are a plain "abs,rel" pair with no flags or operator. An entry
+                // without a comma throws at index [1], and the catch then leaves this limit and
+                // the weight entries after it unread.
+                INIIO.GetPrivateProfileString("判断标准", "重中型整备质量", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
+                    operateXMLconfig.ZzxzzabsError = tmpInt;
+                else
+                    operateXMLconfig.ZzxzzabsError = 0;
+                if (double.TryParse(temp.ToString().Split(',')[1], out tmpValue))
+                    operateXMLconfig.ZzxzzrelError = tmpValue;
+                else
+                    operateXMLconfig.ZzxzzrelError = 0;
+                INIIO.GetPrivateProfileString("判断标准", "轻微型整备质量", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
+                    operateXMLconfig.QwxzzabsError = tmpInt;
+                else
+                    operateXMLconfig.QwxzzabsError = 0;
+                if (double.TryParse(temp.ToString().Split(',')[1], out tmpValue))
+                    operateXMLconfig.QwxzzrelError = tmpValue;
+                else
+                    operateXMLconfig.QwxzzrelError = 0;
+                INIIO.GetPrivateProfileString("判断标准", "低速汽车", "", temp, 2 * 1024, ".\\appConfig.ini");
+                if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
+                    operateXMLconfig.DszzabsError = tmpInt;
+                else
+                    operateXMLconfig.DszzabsError = 0;
+                if (double.TryParse(temp.ToString().Split(',')[1], out tmpValue))
+                    operateXMLconfig.DszzrelError = tmpValue;
+                else
+                    operateXMLconfig.DszzrelError = 0;
+            }
+            catch
+            {
+            }
+            return operateXMLconfig;
+        }
+        #endregion
+        #endregion
+    }
+}
