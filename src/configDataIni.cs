@@ -383,9 +383,7 @@ namespace configIni
         {
             try
             {
-                // The keys written here match getAmendatoryConfigIni except
-                // vehiclehclengthcompensation, which this method does not write, so a save leaves
-                // its stored value unchanged.
+                // The keys written here match the fourteen getAmendatoryConfigIni reads.
                 INIIO.WritePrivateProfileString("补偿参数", "leftwidthamendatory", (amendatorydata.Leftwidthamendatory).ToString(), ".\\appConfig.ini");
                 INIIO.WritePrivateProfileString("补偿参数", "leftheightamendatory", (amendatorydata.Leftheightamendatory).ToString(), ".\\appConfig.ini");
                 INIIO.WritePrivateProfileString("补偿参数", "rightwidthamendatory", (amendatorydata.Rightwidthamendatory).ToString(), ".\\appConfig.ini");
@@ -396,6 +394,7 @@ namespace configIni
                 INIIO.WritePrivateProfileString("补偿参数", "vehiclelengthcompensation", (amendatorydata.Vehiclelengthcompensation).ToString(), ".\\appConfig.ini");
                 INIIO.WritePrivateProfileString("补偿参数", "vehiclelbheightcompensation", (amendatorydata.Vehiclelbheightcompensation).ToString(), ".\\appConfig.ini");
                 INIIO.WritePrivateProfileString("补偿参数", "vehicleqylengthcompensation", (amendatorydata.Vehicleqylengthcompensation).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehiclehclengthcompensation", (amendatorydata.Vehiclehclengthcompensation).ToString(), ".\\appConfig.ini");
                 INIIO.WritePrivateProfileString("补偿参数", "leftSensorAngle", (amendatorydata.LeftSensorAngle).ToString(), ".\\appConfig.ini");
                 INIIO.WritePrivateProfileString("补偿参数", "rightSensorAngle", (amendatorydata.RightSensorAngle).ToString(), ".\\appConfig.ini");
                 INIIO.WritePrivateProfileString("补偿参数", "frontSensorAngle", (amendatorydata.FrontSensorAngle).ToString(), ".\\appConfig.ini");
