@@ -21,16 +21,12 @@ namespace ini
         /// </summary>
         public static int GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath)
         {
-            string path = localPath(filePath);
             string value = def;
-            if (File.Exists(path))
-            {
-                List<string> lines = new List<string>(File.ReadAllLines(path, utf8));
-                int sectionEnd;
-                int index = findKey(lines, section, key, out sectionEnd);
-                if (index >= 0)
-                    value = lines[index].Substring(lines[index].IndexOf('=') + 1).Trim();
-            }
+            List<string> lines = readLines(localPath(filePath));
+            int sectionEnd;
+            int index = findKey(lines, section, key, out sectionEnd);
+            if (index >= 0)
+                value = lines[index].Substring(lines[index].IndexOf('=') + 1).Trim();
             retVal.Clear();
             retVal.Append(value, 0, Math.Min(value.Length, Math.Max(size - 1, 0)));
             return retVal.Length;
@@ -46,7 +42,7 @@ namespace ini
             try
             {
                 string path = localPath(filePath);
-                List<string> lines = File.Exists(path) ? new List<string>(File.ReadAllLines(path, utf8)) : new List<string>();
+                List<string> lines = readLines(path);
                 int sectionEnd;
                 int index = findKey(lines, section, key, out sectionEnd);
                 if (index >= 0 && val == null)
@@ -69,6 +65,14 @@ namespace ini
             {
                 return 0;
             }
+        }
+
+        /// <summary>
+        /// The file's lines, or none when it does not exist.
+        /// </summary>
+        private static List<string> readLines(string path)
+        {
+            return File.Exists(path) ? new List<string>(File.ReadAllLines(path, utf8)) : new List<string>();
         }
 
         private static string localPath(string filePath)
