@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Linq;
 using System.IO;
 using System.Management;
 using ini;
@@ -614,15 +615,14 @@ namespace configIni
                 else
                     operateXMLconfig.RIGHTZZ = 0;
                 // Channel entries are "index,effective", so "3,1" gives Zjgd 3 and Zjgdeffctive 1.
-                // A missing entry, or one without a comma, throws at index [1]. The catch then
-                // leaves the effective value here and all later channel fields at their
-                // constructed values. LEFTZZ and RIGHTZZ are read first and are not affected.
+                // A missing entry, or one without a comma, gives 0 for the part it lacks, and the
+                // later channel fields are still read.
                 INIIO.GetPrivateProfileString("通道设置", "轴距光电", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
                     operateXMLconfig.Zjgd = tmpInt;
                 else
                     operateXMLconfig.Zjgd = 0;
-                if (int.TryParse(temp.ToString().Split(',')[1], out tmpInt))
+                if (int.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpInt))
                     operateXMLconfig.Zjgdeffctive = tmpInt;
                 else
                     operateXMLconfig.Zjgdeffctive = 0;
@@ -631,7 +631,7 @@ namespace configIni
                     operateXMLconfig.Zzjgd = tmpInt;
                 else
                     operateXMLconfig.Zzjgd = 0;
-                if (int.TryParse(temp.ToString().Split(',')[1], out tmpInt))
+                if (int.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpInt))
                     operateXMLconfig.Zzjgdeffctive = tmpInt;
                 else
                     operateXMLconfig.Zzjgdeffctive = 0;
@@ -640,7 +640,7 @@ namespace configIni
                     operateXMLconfig.Zzdwgd = tmpInt;
                 else
                     operateXMLconfig.Zzdwgd = 0;
-                if (int.TryParse(temp.ToString().Split(',')[1], out tmpInt))
+                if (int.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpInt))
                     operateXMLconfig.Zzdwgdeffctive = tmpInt;
                 else
                     operateXMLconfig.Zzdwgdeffctive = 0;
@@ -649,7 +649,7 @@ namespace configIni
                     operateXMLconfig.Zzcgd = tmpInt;
                 else
                     operateXMLconfig.Zzcgd = 0;
-                if (int.TryParse(temp.ToString().Split(',')[1], out tmpInt))
+                if (int.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpInt))
                     operateXMLconfig.Zzcgdeffctive = tmpInt;
                 else
                     operateXMLconfig.Zzcgdeffctive = 0;
@@ -658,7 +658,7 @@ namespace configIni
                     operateXMLconfig.Zztestgd = tmpInt;
                 else
                     operateXMLconfig.Zztestgd = 0;
-                if (int.TryParse(temp.ToString().Split(',')[1], out tmpInt))
+                if (int.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpInt))
                     operateXMLconfig.Zztestgdeffctive = tmpInt;
                 else
                     operateXMLconfig.Zztestgdeffctive = 0;
@@ -867,9 +867,8 @@ namespace configIni
                 // three parts. Part 0 holds the absolute limit and its flag, part 1 the operator,
                 // and part 2 the relative limit and its flag. For "50,Y;|;1.5,Y" this yields
                 // AbsErrorValue 50, RelativeErrorValue 1.5, both enables true and IsAbsAndRelative
-                // false. An empty or shorter entry throws at index [1] or [2]. The empty catch
-                // then returns the object with every field from that point on left at its
-                // constructed value.
+                // false. An empty or shorter entry gives 0 or false for each part it lacks, and
+                // the entries after it are still read.
                 INIIO.GetPrivateProfileString("判断标准", "xz", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
                     operateXMLconfig.AbsErrorValue = tmpInt;
@@ -878,22 +877,22 @@ namespace configIni
                 // ToString on save and TryParse here both follow the current culture. With a comma
                 // as decimal separator, a stored "1,5,Y" would split at the first comma and read
                 // back as 1.
-                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
                     operateXMLconfig.RelativeErrorValue = tmpValue;
                 else
                     operateXMLconfig.RelativeErrorValue = 0;
 
-                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.AbsErrorEnable = true;
                 else
                     operateXMLconfig.AbsErrorEnable = false;
-                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.RelativeErrorEnable = true;
                 else
                     operateXMLconfig.RelativeErrorEnable = false;
                 // Only a middle part of exactly "&" turns on the combined check; "|" or anything
                 // else leaves it false.
-                if (temp.ToString().Split(';')[1].ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
                     operateXMLconfig.IsAbsAndRelative = true;
                 else
                     operateXMLconfig.IsAbsAndRelative = false;
@@ -903,20 +902,20 @@ namespace configIni
                     operateXMLconfig.xcAbsErrorValue = tmpInt;
                 else
                     operateXMLconfig.xcAbsErrorValue = 0;
-                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
                     operateXMLconfig.xcRelativeErrorValue = tmpValue;
                 else
                     operateXMLconfig.xcRelativeErrorValue = 0;
 
-                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.xcAbsErrorEnable = true;
                 else
                     operateXMLconfig.xcAbsErrorEnable = false;
-                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.xcRelativeErrorEnable = true;
                 else
                     operateXMLconfig.xcRelativeErrorEnable = false;
-                if (temp.ToString().Split(';')[1].ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
                     operateXMLconfig.xcIsAbsAndRelative = true;
                 else
                     operateXMLconfig.xcIsAbsAndRelative = false;
@@ -926,20 +925,20 @@ namespace configIni
                     operateXMLconfig.lbAbsErrorValue = tmpInt;
                 else
                     operateXMLconfig.lbAbsErrorValue = 0;
-                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
                     operateXMLconfig.lbRelativeErrorValue = tmpValue;
                 else
                     operateXMLconfig.lbRelativeErrorValue = 0;
 
-                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.lbAbsErrorEnable = true;
                 else
                     operateXMLconfig.lbAbsErrorEnable = false;
-                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.lbRelativeErrorEnable = true;
                 else
                     operateXMLconfig.lbRelativeErrorEnable = false;
-                if (temp.ToString().Split(';')[1].ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
                     operateXMLconfig.lbIsAbsAndRelative = true;
                 else
                     operateXMLconfig.lbIsAbsAndRelative = false;
@@ -949,20 +948,20 @@ namespace configIni
                     operateXMLconfig.xclbAbsErrorValue = tmpInt;
                 else
                     operateXMLconfig.xclbAbsErrorValue = 0;
-                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
                     operateXMLconfig.xclbRelativeErrorValue = tmpValue;
                 else
                     operateXMLconfig.xclbRelativeErrorValue = 0;
 
-                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.xclbAbsErrorEnable = true;
                 else
                     operateXMLconfig.xclbAbsErrorEnable = false;
-                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.xclbRelativeErrorEnable = true;
                 else
                     operateXMLconfig.xclbRelativeErrorEnable = false;
-                if (temp.ToString().Split(';')[1].ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
                     operateXMLconfig.xclbIsAbsAndRelative = true;
                 else
                     operateXMLconfig.xclbIsAbsAndRelative = false;
@@ -972,20 +971,20 @@ namespace configIni
                     operateXMLconfig.zjAbsErrorValue = tmpInt;
                 else
                     operateXMLconfig.zjAbsErrorValue = 0;
-                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
                     operateXMLconfig.zjRelativeErrorValue = tmpValue;
                 else
                     operateXMLconfig.zjRelativeErrorValue = 0;
 
-                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.zjAbsErrorEnable = true;
                 else
                     operateXMLconfig.zjAbsErrorEnable = false;
-                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.zjRelativeErrorEnable = true;
                 else
                     operateXMLconfig.zjRelativeErrorEnable = false;
-                if (temp.ToString().Split(';')[1].ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
                     operateXMLconfig.zjIsAbsAndRelative = true;
                 else
                     operateXMLconfig.zjIsAbsAndRelative = false;
@@ -995,28 +994,26 @@ namespace configIni
                     operateXMLconfig.xczjAbsErrorValue = tmpInt;
                 else
                     operateXMLconfig.xczjAbsErrorValue = 0;
-                if (double.TryParse(temp.ToString().Split(';')[2].Split(',')[0], out tmpValue))
+                if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
                     operateXMLconfig.xczjRelativeErrorValue = tmpValue;
                 else
                     operateXMLconfig.xczjRelativeErrorValue = 0;
 
-                if (temp.ToString().Split(';')[0].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.xczjAbsErrorEnable = true;
                 else
                     operateXMLconfig.xczjAbsErrorEnable = false;
-                if (temp.ToString().Split(';')[2].Split(',')[1] == "Y")
+                if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
                     operateXMLconfig.xczjRelativeErrorEnable = true;
                 else
                     operateXMLconfig.xczjRelativeErrorEnable = false;
-                if (temp.ToString().Split(';')[1].ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
                     operateXMLconfig.xczjIsAbsAndRelative = true;
                 else
                     operateXMLconfig.xczjIsAbsAndRelative = false;
 
 
-                // These item flags are reached only when all six tolerance entries above split
-                // into three ';' parts, each with a ',' in parts 0 and 2. Otherwise the catch
-                // skips them and they keep their constructed values.
+                // These item flags are read whatever form the tolerance entries above have.
                 INIIO.GetPrivateProfileString("判断标准", "length", "", temp, 2 * 1024, ".\\appConfig.ini");
                 // Only an exact "Y" counts; "y" or " Y" read as false.
                 if (temp.ToString() == "Y")
@@ -1120,14 +1117,13 @@ namespace configIni
                 else
                     operateXMLconfig.Xcdetailreport = false;
                 // The weight limits are a plain "abs,rel" pair with no flags or operator. An entry
-                // without a comma throws at index [1], and the catch then leaves this limit and
-                // the weight entries after it unread.
+                // without a comma gives a relative limit of 0, and the entries after it are read.
                 INIIO.GetPrivateProfileString("判断标准", "重中型整备质量", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
                     operateXMLconfig.ZzxzzabsError = tmpInt;
                 else
                     operateXMLconfig.ZzxzzabsError = 0;
-                if (double.TryParse(temp.ToString().Split(',')[1], out tmpValue))
+                if (double.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpValue))
                     operateXMLconfig.ZzxzzrelError = tmpValue;
                 else
                     operateXMLconfig.ZzxzzrelError = 0;
@@ -1136,7 +1132,7 @@ namespace configIni
                     operateXMLconfig.QwxzzabsError = tmpInt;
                 else
                     operateXMLconfig.QwxzzabsError = 0;
-                if (double.TryParse(temp.ToString().Split(',')[1], out tmpValue))
+                if (double.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpValue))
                     operateXMLconfig.QwxzzrelError = tmpValue;
                 else
                     operateXMLconfig.QwxzzrelError = 0;
@@ -1145,7 +1141,7 @@ namespace configIni
                     operateXMLconfig.DszzabsError = tmpInt;
                 else
                     operateXMLconfig.DszzabsError = 0;
-                if (double.TryParse(temp.ToString().Split(',')[1], out tmpValue))
+                if (double.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpValue))
                     operateXMLconfig.DszzrelError = tmpValue;
                 else
                     operateXMLconfig.DszzrelError = 0;

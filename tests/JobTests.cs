@@ -181,7 +181,7 @@ namespace configIni.Tests
         [Fact]
         public void JudgedItemsRoundTrip()
         {
-            config.saveJudgeConfigData(new judgeConfigData());
+            // A fresh file: the items are read though no tolerance entry is there.
             config.saveJudgeItemData(new judgeConfigData
             {
                 Length = true, Width = false, Height = true, Lbheight = false, Hxlength = true, Hxwidth = false, Hxheight = true, Zj = false, Zz = true, Detailreport = false,

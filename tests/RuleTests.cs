@@ -66,15 +66,15 @@ namespace configIni.Tests
         }
 
         [Fact]
-        public void ChannelEntryWithoutCommaStopsTheRead()
+        public void ChannelEntryWithoutCommaGivesZeroAndTheRestIsRead()
         {
             WriteIni("[通道设置]\n左轴重=1\n右轴重=2\n轴距光电=3\n轴重进光电=4,1\n");
             CHANELdata read = config.getChanelConfigIni();
-            Assert.Equal(new[] { 1, 2, 3, 0, 0, 0 }, new[] { read.LEFTZZ, read.RIGHTZZ, read.Zjgd, read.Zjgdeffctive, read.Zzjgd, read.Zzjgdeffctive });
+            Assert.Equal(new[] { 1, 2, 3, 0, 4, 1 }, new[] { read.LEFTZZ, read.RIGHTZZ, read.Zjgd, read.Zjgdeffctive, read.Zzjgd, read.Zzjgdeffctive });
         }
 
         [Fact]
-        public void JudgingEntriesReadOperatorAndFlagsAndStopAtAShortEntry()
+        public void JudgingEntriesReadOperatorAndFlagsAndGoOnPastAShortEntry()
         {
             WriteIni("[判断标准]\nxz=50,N;&;1.5,Y\nxcxz=60,Y;|;2.5,N\nlbxz=70\nxclbxz=1,Y;|;1,Y\nzjxz=1,Y;|;1,Y\nxczjxz=1,Y;|;1,Y\nlength=Y\n重中型整备质量=500,3\n");
             judgeConfigData read = config.getJudgeConfigIni();
@@ -87,8 +87,8 @@ namespace configIni.Tests
             Assert.False(read.xcIsAbsAndRelative);
             Assert.Equal(70, read.lbAbsErrorValue);
             Assert.Equal(0, read.lbRelativeErrorValue);
-            Assert.False(read.Length);
-            Assert.Equal(0, read.ZzxzzabsError);
+            Assert.True(read.Length);
+            Assert.Equal(500, read.ZzxzzabsError);
 
             WriteIni("[判断标准]\nxz=1,Y;|;1,Y\nxcxz=1,Y;|;1,Y\nlbxz=1,Y;|;1,Y\nxclbxz=1,Y;|;1,Y\nzjxz=1,Y;|;1,Y\nxczjxz=1,Y;|;1,Y\nlength=Y\n" +
                      "重中型整备质量=500\n轻微型整备质量=100,5\n");
@@ -96,7 +96,7 @@ namespace configIni.Tests
             Assert.True(read.Length);
             Assert.Equal(500, read.ZzxzzabsError);
             Assert.Equal(0, read.ZzxzzrelError);
-            Assert.Equal(0, read.QwxzzabsError);
+            Assert.Equal(100, read.QwxzzabsError);
         }
 
         [Fact]
