@@ -101,7 +101,6 @@ namespace configIni
         /// <returns></returns>
         public backgrounddata getbackgroudConfigIni()
         {
-            float tmpValue = 0;
             int tmpInt = 0;
             backgrounddata operateXMLconfig = new backgrounddata();
             StringBuilder temp = new StringBuilder();
@@ -197,8 +196,6 @@ namespace configIni
         /// <returns></returns>
         public IPdata getIPConfigIni()
         {
-            float tmpValue = 0;
-            int tmpInt = 0;
             IPdata operateXMLconfig = new IPdata();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
@@ -261,8 +258,6 @@ namespace configIni
         /// <returns></returns>
         public leddata getLEDConfigIni()
         {
-            float tmpValue = 0;
-            int tmpInt = 0;
             leddata operateXMLconfig = new leddata();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
@@ -463,8 +458,6 @@ namespace configIni
         /// <returns></returns>
         public MCUdata getMCUConfigIni()
         {
-            float tmpValue = 0;
-            int tmpInt = 0;
             MCUdata operateXMLconfig = new MCUdata();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
@@ -484,8 +477,6 @@ namespace configIni
         /// <returns></returns>
         public FPGAdata getFPGAConfigIni()
         {
-            float tmpValue = 0;
-            int tmpInt = 0;
             FPGAdata operateXMLconfig = new FPGAdata();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
@@ -597,7 +588,6 @@ namespace configIni
         /// </summary>
         public CHANELdata getChanelConfigIni()
         {
-            float tmpValue = 0;
             int tmpInt = 0;
             CHANELdata operateXMLconfig = new CHANELdata();
             StringBuilder temp = new StringBuilder();
@@ -726,7 +716,6 @@ namespace configIni
         /// <returns></returns>
         public zbzlConfigData getZbzlConfigIni()
         {
-            double tmpValue = 0;
             int tmpInt = 0;
             zbzlConfigData operateXMLconfig = new zbzlConfigData();
             StringBuilder temp = new StringBuilder();
