@@ -31,9 +31,9 @@ namespace configIni
             operateXMLconfig.DefaultIP = temp.ToString().Trim();
             INIIO.GetPrivateProfileString("app", "autostart", "N", temp, 2 * 1024, ".\\appConfig.ini");
             // After trimming, only an uppercase "Y" counts as true; "y" reads as false.
-            operateXMLconfig.AutoStart = (temp.ToString().Trim() == "Y") ? true : false;
+            operateXMLconfig.AutoStart = temp.ToString().Trim() == "Y";
             INIIO.GetPrivateProfileString("app", "displayData", "Y", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.DisplayData = (temp.ToString().Trim() == "Y") ? true : false;
+            operateXMLconfig.DisplayData = temp.ToString().Trim() == "Y";
             return operateXMLconfig;
         }
         /// <summary>
@@ -46,8 +46,8 @@ namespace configIni
             {
                 INIIO.WritePrivateProfileString("app", "path", configinidata.Path, ".\\appConfig.ini");
                 INIIO.WritePrivateProfileString("app", "defaultip", configinidata.DefaultIP, ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("app", "autostart", (configinidata.AutoStart == true) ? "Y" : "N", ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("app", "displayData", (configinidata.DisplayData == true) ? "Y" : "N", ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("app", "autostart", configinidata.AutoStart ? "Y" : "N", ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("app", "displayData", configinidata.DisplayData ? "Y" : "N", ".\\appConfig.ini");
                 return true;
             }
             catch
@@ -147,9 +147,9 @@ namespace configIni
             operateXMLconfig.Zz = temp.ToString();
             INIIO.GetPrivateProfileString("background", "角度修正", "", temp, 2 * 1024, ".\\appConfig.ini");
             // Only an exact "Y" enables it. No trim or case folding is applied here.
-            operateXMLconfig.AngleXz = (temp.ToString() == "Y") ? true : false;
+            operateXMLconfig.AngleXz = temp.ToString() == "Y";
             INIIO.GetPrivateProfileString("background", "height", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.Height = (temp.ToString()).ToString();
+            operateXMLconfig.Height = temp.ToString();
             INIIO.GetPrivateProfileString("background", "GB1589", "", temp, 2 * 1024, ".\\appConfig.ini");
             operateXMLconfig.Gb1589 = temp.ToString();
             INIIO.GetPrivateProfileString("background", "picture2Dsaved", "", temp, 2 * 1024, ".\\appConfig.ini");
@@ -380,20 +380,20 @@ namespace configIni
             try
             {
                 // The keys written here match the fourteen getAmendatoryConfigIni reads.
-                INIIO.WritePrivateProfileString("补偿参数", "leftwidthamendatory", (amendatorydata.Leftwidthamendatory).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "leftheightamendatory", (amendatorydata.Leftheightamendatory).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "rightwidthamendatory", (amendatorydata.Rightwidthamendatory).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "rightheightamendatory", (amendatorydata.Rightheightamendatory).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "frontamendatory", (amendatorydata.Frontamendatory).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "vehiclewidthcompensation", (amendatorydata.Vehiclewidthcompensation).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "vehicleheightcompensation", (amendatorydata.Vehicleheightcompensation).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "vehiclelengthcompensation", (amendatorydata.Vehiclelengthcompensation).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "vehiclelbheightcompensation", (amendatorydata.Vehiclelbheightcompensation).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "vehicleqylengthcompensation", (amendatorydata.Vehicleqylengthcompensation).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "vehiclehclengthcompensation", (amendatorydata.Vehiclehclengthcompensation).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "leftSensorAngle", (amendatorydata.LeftSensorAngle).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "rightSensorAngle", (amendatorydata.RightSensorAngle).ToString(), ".\\appConfig.ini");
-                INIIO.WritePrivateProfileString("补偿参数", "frontSensorAngle", (amendatorydata.FrontSensorAngle).ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "leftwidthamendatory", amendatorydata.Leftwidthamendatory.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "leftheightamendatory", amendatorydata.Leftheightamendatory.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "rightwidthamendatory", amendatorydata.Rightwidthamendatory.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "rightheightamendatory", amendatorydata.Rightheightamendatory.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "frontamendatory", amendatorydata.Frontamendatory.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehiclewidthcompensation", amendatorydata.Vehiclewidthcompensation.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehicleheightcompensation", amendatorydata.Vehicleheightcompensation.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehiclelengthcompensation", amendatorydata.Vehiclelengthcompensation.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehiclelbheightcompensation", amendatorydata.Vehiclelbheightcompensation.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehicleqylengthcompensation", amendatorydata.Vehicleqylengthcompensation.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "vehiclehclengthcompensation", amendatorydata.Vehiclehclengthcompensation.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "leftSensorAngle", amendatorydata.LeftSensorAngle.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "rightSensorAngle", amendatorydata.RightSensorAngle.ToString(), ".\\appConfig.ini");
+                INIIO.WritePrivateProfileString("补偿参数", "frontSensorAngle", amendatorydata.FrontSensorAngle.ToString(), ".\\appConfig.ini");
                 return true;
             }
             catch
@@ -881,7 +881,7 @@ namespace configIni
                     operateXMLconfig.RelativeErrorEnable = false;
                 // Only a middle part of exactly "&" turns on the combined check; "|" or anything
                 // else leaves it false.
-                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
                     operateXMLconfig.IsAbsAndRelative = true;
                 else
                     operateXMLconfig.IsAbsAndRelative = false;
@@ -904,7 +904,7 @@ namespace configIni
                     operateXMLconfig.xcRelativeErrorEnable = true;
                 else
                     operateXMLconfig.xcRelativeErrorEnable = false;
-                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
                     operateXMLconfig.xcIsAbsAndRelative = true;
                 else
                     operateXMLconfig.xcIsAbsAndRelative = false;
@@ -927,7 +927,7 @@ namespace configIni
                     operateXMLconfig.lbRelativeErrorEnable = true;
                 else
                     operateXMLconfig.lbRelativeErrorEnable = false;
-                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
                     operateXMLconfig.lbIsAbsAndRelative = true;
                 else
                     operateXMLconfig.lbIsAbsAndRelative = false;
@@ -950,7 +950,7 @@ namespace configIni
                     operateXMLconfig.xclbRelativeErrorEnable = true;
                 else
                     operateXMLconfig.xclbRelativeErrorEnable = false;
-                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
                     operateXMLconfig.xclbIsAbsAndRelative = true;
                 else
                     operateXMLconfig.xclbIsAbsAndRelative = false;
@@ -973,7 +973,7 @@ namespace configIni
                     operateXMLconfig.zjRelativeErrorEnable = true;
                 else
                     operateXMLconfig.zjRelativeErrorEnable = false;
-                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
                     operateXMLconfig.zjIsAbsAndRelative = true;
                 else
                     operateXMLconfig.zjIsAbsAndRelative = false;
@@ -996,7 +996,7 @@ namespace configIni
                     operateXMLconfig.xczjRelativeErrorEnable = true;
                 else
                     operateXMLconfig.xczjRelativeErrorEnable = false;
-                if (temp.ToString().Split(';').ElementAtOrDefault(1)?.ToString() == "&")
+                if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
                     operateXMLconfig.xczjIsAbsAndRelative = true;
                 else
                     operateXMLconfig.xczjIsAbsAndRelative = false;
