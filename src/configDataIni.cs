@@ -17,7 +17,7 @@ namespace configIni
         #region app
         public app getapp()
         {
-            app operateXMLconfig = new app();
+            app configinidata = new app();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             // The same builder is reused for every read. Each call replaces its content with the
@@ -26,15 +26,15 @@ namespace configIni
             // the working directory of the process decides which file every method in this class
             // uses.
             INIIO.GetPrivateProfileString("app", "path", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.Path = temp.ToString().Trim();
+            configinidata.Path = temp.ToString().Trim();
             INIIO.GetPrivateProfileString("app", "defaultip", "127.0.0.1", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.DefaultIP = temp.ToString().Trim();
+            configinidata.DefaultIP = temp.ToString().Trim();
             INIIO.GetPrivateProfileString("app", "autostart", "N", temp, 2 * 1024, ".\\appConfig.ini");
             // After trimming, only an uppercase "Y" counts as true; "y" reads as false.
-            operateXMLconfig.AutoStart = temp.ToString().Trim() == "Y";
+            configinidata.AutoStart = temp.ToString().Trim() == "Y";
             INIIO.GetPrivateProfileString("app", "displayData", "Y", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.DisplayData = temp.ToString().Trim() == "Y";
-            return operateXMLconfig;
+            configinidata.DisplayData = temp.ToString().Trim() == "Y";
+            return configinidata;
         }
         /// <summary>
         /// Writes the four keys getapp reads. The booleans are stored as "Y"/"N" so they read back
@@ -59,20 +59,20 @@ namespace configIni
         #region 服务器IP赋值
         public sqldata getsqldata()
         {
-            sqldata operateXMLconfig = new sqldata();
+            sqldata configinidata = new sqldata();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             INIIO.GetPrivateProfileString("sqldata", "serverIP", "", temp, 2 * 1024, ".\\appConfig.ini");
             // Only the server address is trimmed. Name, user and password keep any surrounding
             // spaces from the file.
-            operateXMLconfig.SERVERIP = temp.ToString().Trim();
+            configinidata.SERVERIP = temp.ToString().Trim();
             INIIO.GetPrivateProfileString("sqldata", "name", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.NAME = temp.ToString();
+            configinidata.NAME = temp.ToString();
             INIIO.GetPrivateProfileString("sqldata", "user", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.USER = temp.ToString();
+            configinidata.USER = temp.ToString();
             INIIO.GetPrivateProfileString("sqldata", "password", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.PASSWORD = temp.ToString();
-            return operateXMLconfig;
+            configinidata.PASSWORD = temp.ToString();
+            return configinidata;
         }
 
         /// <summary>
@@ -102,66 +102,66 @@ namespace configIni
         public backgrounddata getbackgroudConfigIni()
         {
             int tmpInt = 0;
-            backgrounddata operateXMLconfig = new backgrounddata();
+            backgrounddata configinidata = new backgrounddata();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             INIIO.GetPrivateProfileString("background", "laserMode", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LASERMODE = temp.ToString().Trim();
+            configinidata.LASERMODE = temp.ToString().Trim();
             INIIO.GetPrivateProfileString("background", "leftLaserSensor", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEFTLASERSENSOR = temp.ToString();
+            configinidata.LEFTLASERSENSOR = temp.ToString();
             INIIO.GetPrivateProfileString("background", "rightLaserSensor", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.RIGHTLASERSENSOR = temp.ToString();
+            configinidata.RIGHTLASERSENSOR = temp.ToString();
             INIIO.GetPrivateProfileString("background", "frontLaserSensor", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.FRONTLASERSENSOR = temp.ToString();
+            configinidata.FRONTLASERSENSOR = temp.ToString();
             INIIO.GetPrivateProfileString("background", "width", "", temp, 2 * 1024, ".\\appConfig.ini");
             // A missing or non-integer width gives 0; startDistance, startlength and
             // leftBeforeRight follow the same rule.
             if (int.TryParse(temp.ToString().Trim(), out tmpInt))
-                operateXMLconfig.WIDTH = tmpInt;
+                configinidata.WIDTH = tmpInt;
             else
-                operateXMLconfig.WIDTH = 0;
+                configinidata.WIDTH = 0;
             INIIO.GetPrivateProfileString("background", "startDistance", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (int.TryParse(temp.ToString().Trim(), out tmpInt))
-                operateXMLconfig.STARTDISTANCE = tmpInt;
+                configinidata.STARTDISTANCE = tmpInt;
             else
-                operateXMLconfig.STARTDISTANCE = 0;
+                configinidata.STARTDISTANCE = 0;
             INIIO.GetPrivateProfileString("background", "startlength", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (int.TryParse(temp.ToString().Trim(), out tmpInt))
-                operateXMLconfig.STARTLENGTH = tmpInt;
+                configinidata.STARTLENGTH = tmpInt;
             else
-                operateXMLconfig.STARTLENGTH = 0;
+                configinidata.STARTLENGTH = 0;
             INIIO.GetPrivateProfileString("background", "leftBeforeRight", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (int.TryParse(temp.ToString().Trim(), out tmpInt))
-                operateXMLconfig.LeftBeforeRight = tmpInt;
+                configinidata.LeftBeforeRight = tmpInt;
             else
-                operateXMLconfig.LeftBeforeRight = 0;
+                configinidata.LeftBeforeRight = 0;
             // This key is read from the "measure" section, not "background". writeBackgroundConfig
             // never writes it.
             INIIO.GetPrivateProfileString("measure", "measuremode", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.MEASUREMODE = temp.ToString();
+            configinidata.MEASUREMODE = temp.ToString();
             INIIO.GetPrivateProfileString("background", "voice", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.VOICE = temp.ToString();
+            configinidata.VOICE = temp.ToString();
             INIIO.GetPrivateProfileString("background", "zj", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.Zj = temp.ToString();
+            configinidata.Zj = temp.ToString();
             INIIO.GetPrivateProfileString("background", "zz", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.Zz = temp.ToString();
+            configinidata.Zz = temp.ToString();
             INIIO.GetPrivateProfileString("background", "角度修正", "", temp, 2 * 1024, ".\\appConfig.ini");
             // Only an exact "Y" enables it. No trim or case folding is applied here.
-            operateXMLconfig.AngleXz = temp.ToString() == "Y";
+            configinidata.AngleXz = temp.ToString() == "Y";
             INIIO.GetPrivateProfileString("background", "height", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.Height = temp.ToString();
+            configinidata.Height = temp.ToString();
             INIIO.GetPrivateProfileString("background", "GB1589", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.Gb1589 = temp.ToString();
+            configinidata.Gb1589 = temp.ToString();
             INIIO.GetPrivateProfileString("background", "picture2Dsaved", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.Picture2Dsaved = temp.ToString();
+            configinidata.Picture2Dsaved = temp.ToString();
             // When missing or not an integer, GcQgDistance falls back to 800, not to 0 like the
             // other numbers in this section.
             INIIO.GetPrivateProfileString("background", "挂车气管位置", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (int.TryParse(temp.ToString().Trim(), out tmpInt))
-                operateXMLconfig.GcQgDistance = tmpInt;
+                configinidata.GcQgDistance = tmpInt;
             else
-                operateXMLconfig.GcQgDistance = 800;
-            return operateXMLconfig;
+                configinidata.GcQgDistance = 800;
+            return configinidata;
         }
         /// <summary>
         /// 写后台应用程序 返回布尔类型
@@ -196,32 +196,32 @@ namespace configIni
         /// <returns></returns>
         public IPdata getIPConfigIni()
         {
-            IPdata operateXMLconfig = new IPdata();
+            IPdata configinidata = new IPdata();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             INIIO.GetPrivateProfileString("IP", "leftLaserSensorIP", "", temp, 2 * 1024, ".\\appConfig.ini");
             // Only the left sensor address is trimmed. The other addresses and all ports are kept
             // as raw strings and are never parsed as numbers.
-            operateXMLconfig.LEFTLASERSENSORIP = temp.ToString().Trim();
+            configinidata.LEFTLASERSENSORIP = temp.ToString().Trim();
             INIIO.GetPrivateProfileString("IP", "rightLaserSensorIP", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.RIGHTLASERSENSORIP = temp.ToString();
+            configinidata.RIGHTLASERSENSORIP = temp.ToString();
             INIIO.GetPrivateProfileString("IP", "frontLaserSensorIP", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.FRONTLASERSENSORIP = temp.ToString();
+            configinidata.FRONTLASERSENSORIP = temp.ToString();
             INIIO.GetPrivateProfileString("IP", "leftLaserPort", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.Leftlaserport = temp.ToString();
+            configinidata.Leftlaserport = temp.ToString();
             INIIO.GetPrivateProfileString("IP", "rightLaserPort", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.Rightlaserport = temp.ToString();
+            configinidata.Rightlaserport = temp.ToString();
             INIIO.GetPrivateProfileString("IP", "frontLaserPort", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.Frontlaserport = temp.ToString();
+            configinidata.Frontlaserport = temp.ToString();
             INIIO.GetPrivateProfileString("IP", "LEDIP", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEDIP = temp.ToString();
+            configinidata.LEDIP = temp.ToString();
             INIIO.GetPrivateProfileString("IP", "LEDport", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEDPORT = temp.ToString();
+            configinidata.LEDPORT = temp.ToString();
             INIIO.GetPrivateProfileString("IP", "cameraIP", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.CAMERAIP = temp.ToString();
+            configinidata.CAMERAIP = temp.ToString();
             INIIO.GetPrivateProfileString("IP", "cameraPort", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.CAMERAPORT = temp.ToString();
-            return operateXMLconfig;
+            configinidata.CAMERAPORT = temp.ToString();
+            return configinidata;
         }
         /// <summary>
         /// 写设备IP配置 返回布尔类型
@@ -258,27 +258,27 @@ namespace configIni
         /// <returns></returns>
         public leddata getLEDConfigIni()
         {
-            leddata operateXMLconfig = new leddata();
+            leddata configinidata = new leddata();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             // Only the exact value "是" turns the display on. Anything else, including a missing
             // key, leaves it off.
             INIIO.GetPrivateProfileString("LED", "LED屏", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (temp.ToString() == "是") 
-                operateXMLconfig.LED = true;
+                configinidata.LED = true;
             else
-                operateXMLconfig.LED = false;
+                configinidata.LED = false;
             INIIO.GetPrivateProfileString("LED", "LED通讯", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEDTYPE = temp.ToString();
+            configinidata.LEDTYPE = temp.ToString();
             INIIO.GetPrivateProfileString("LED", "LED串口", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEDCOM = temp.ToString();
+            configinidata.LEDCOM = temp.ToString();
             INIIO.GetPrivateProfileString("LED", "LED配置字", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEDSTRING = temp.ToString();
+            configinidata.LEDSTRING = temp.ToString();
             INIIO.GetPrivateProfileString("LED", "LEDIP", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEDIP = temp.ToString();
+            configinidata.LEDIP = temp.ToString();
             INIIO.GetPrivateProfileString("LED", "LEDport", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEDPORT = temp.ToString();
-            return operateXMLconfig;
+            configinidata.LEDPORT = temp.ToString();
+            return configinidata;
         }
         #endregion
         #region 补偿系数
@@ -290,85 +290,85 @@ namespace configIni
         {
             double tmpValue = 0;
             int tmpInt = 0;
-            amendatoryData operateXMLconfig = new amendatoryData();
+            amendatoryData configinidata = new amendatoryData();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             // The five amendatory factors default to 1 when missing or unparsable. The
             // compensations and sensor angles below default to 0.
             INIIO.GetPrivateProfileString("补偿参数", "leftwidthamendatory", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (double.TryParse(temp.ToString(), out tmpValue))
-                operateXMLconfig.Leftwidthamendatory = tmpValue;
+                configinidata.Leftwidthamendatory = tmpValue;
             else
-                operateXMLconfig.Leftwidthamendatory = 1;
+                configinidata.Leftwidthamendatory = 1;
             INIIO.GetPrivateProfileString("补偿参数", "leftheightamendatory", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (double.TryParse(temp.ToString(), out tmpValue))
-                operateXMLconfig.Leftheightamendatory = tmpValue;
+                configinidata.Leftheightamendatory = tmpValue;
             else
-                operateXMLconfig.Leftheightamendatory = 1;
+                configinidata.Leftheightamendatory = 1;
             INIIO.GetPrivateProfileString("补偿参数", "rightwidthamendatory", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (double.TryParse(temp.ToString(), out tmpValue))
-                operateXMLconfig.Rightwidthamendatory = tmpValue;
+                configinidata.Rightwidthamendatory = tmpValue;
             else
-                operateXMLconfig.Rightwidthamendatory = 1;
+                configinidata.Rightwidthamendatory = 1;
             INIIO.GetPrivateProfileString("补偿参数", "rightheightamendatory", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (double.TryParse(temp.ToString(), out tmpValue))
-                operateXMLconfig.Rightheightamendatory = tmpValue;
+                configinidata.Rightheightamendatory = tmpValue;
             else
-                operateXMLconfig.Rightheightamendatory = 1;
+                configinidata.Rightheightamendatory = 1;
             INIIO.GetPrivateProfileString("补偿参数", "frontamendatory", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (double.TryParse(temp.ToString(), out tmpValue))
-                operateXMLconfig.Frontamendatory = tmpValue;
+                configinidata.Frontamendatory = tmpValue;
             else
-                operateXMLconfig.Frontamendatory = 1;
+                configinidata.Frontamendatory = 1;
             INIIO.GetPrivateProfileString("补偿参数", "vehiclewidthcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
             // The vehicle compensations are parsed as integers, so a stored value with a fraction
             // part reads back as 0.
             if (int.TryParse(temp.ToString(), out tmpInt))
-                operateXMLconfig.Vehiclewidthcompensation = tmpInt;
+                configinidata.Vehiclewidthcompensation = tmpInt;
             else
-                operateXMLconfig.Vehiclewidthcompensation = 0;
+                configinidata.Vehiclewidthcompensation = 0;
             INIIO.GetPrivateProfileString("补偿参数", "vehicleheightcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (int.TryParse(temp.ToString(), out tmpInt))
-                operateXMLconfig.Vehicleheightcompensation = tmpInt;
+                configinidata.Vehicleheightcompensation = tmpInt;
             else
-                operateXMLconfig.Vehicleheightcompensation = 0;
+                configinidata.Vehicleheightcompensation = 0;
             INIIO.GetPrivateProfileString("补偿参数", "vehiclelengthcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (int.TryParse(temp.ToString(), out tmpInt))
-                operateXMLconfig.Vehiclelengthcompensation = tmpInt;
+                configinidata.Vehiclelengthcompensation = tmpInt;
             else
-                operateXMLconfig.Vehiclelengthcompensation = 0;
+                configinidata.Vehiclelengthcompensation = 0;
             INIIO.GetPrivateProfileString("补偿参数", "vehiclelbheightcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (int.TryParse(temp.ToString(), out tmpInt))
-                operateXMLconfig.Vehiclelbheightcompensation = tmpInt;
+                configinidata.Vehiclelbheightcompensation = tmpInt;
             else
-                operateXMLconfig.Vehiclelbheightcompensation = 0;
+                configinidata.Vehiclelbheightcompensation = 0;
             INIIO.GetPrivateProfileString("补偿参数", "vehicleqylengthcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (int.TryParse(temp.ToString(), out tmpInt))
-                operateXMLconfig.Vehicleqylengthcompensation = tmpInt;
+                configinidata.Vehicleqylengthcompensation = tmpInt;
             else
-                operateXMLconfig.Vehicleqylengthcompensation = 0;
+                configinidata.Vehicleqylengthcompensation = 0;
             INIIO.GetPrivateProfileString("补偿参数", "vehiclehclengthcompensation", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (int.TryParse(temp.ToString(), out tmpInt))
-                operateXMLconfig.Vehiclehclengthcompensation = tmpInt;
+                configinidata.Vehiclehclengthcompensation = tmpInt;
             else
-                operateXMLconfig.Vehiclehclengthcompensation = 0;
+                configinidata.Vehiclehclengthcompensation = 0;
             // Sensor angles are parsed as doubles and default to 0.
             INIIO.GetPrivateProfileString("补偿参数", "leftSensorAngle", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (double.TryParse(temp.ToString(), out tmpValue))
-                operateXMLconfig.LeftSensorAngle = tmpValue;
+                configinidata.LeftSensorAngle = tmpValue;
             else
-                operateXMLconfig.LeftSensorAngle = 0;
+                configinidata.LeftSensorAngle = 0;
             INIIO.GetPrivateProfileString("补偿参数", "rightSensorAngle", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (double.TryParse(temp.ToString(), out tmpValue))
-                operateXMLconfig.RightSensorAngle = tmpValue;
+                configinidata.RightSensorAngle = tmpValue;
             else
-                operateXMLconfig.RightSensorAngle = 0;
+                configinidata.RightSensorAngle = 0;
             INIIO.GetPrivateProfileString("补偿参数", "frontSensorAngle", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (double.TryParse(temp.ToString(), out tmpValue))
-                operateXMLconfig.FrontSensorAngle = tmpValue;
+                configinidata.FrontSensorAngle = tmpValue;
             else
-                operateXMLconfig.FrontSensorAngle = 0;
-            return operateXMLconfig;
+                configinidata.FrontSensorAngle = 0;
+            return configinidata;
         }
         /// <summary>
         /// 写补偿系数 返回布尔类型
@@ -410,45 +410,45 @@ namespace configIni
         public cameraInfConfig getCameraConfigIni()
         {
             int tmpInt = 0;
-            cameraInfConfig operateXMLconfig = new cameraInfConfig();
+            cameraInfConfig configinidata = new cameraInfConfig();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             INIIO.GetPrivateProfileString("CAMERA", "frontCameraIP", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.FrontCameraIP = temp.ToString();
+            configinidata.FrontCameraIP = temp.ToString();
             // A missing or non-numeric port gives 0; backPort follows the same rule.
             INIIO.GetPrivateProfileString("CAMERA", "frontPort", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (int.TryParse(temp.ToString(), out tmpInt))
-                operateXMLconfig.FrontPort = tmpInt;
+                configinidata.FrontPort = tmpInt;
             else
-                operateXMLconfig.FrontPort = 0;
+                configinidata.FrontPort = 0;
             INIIO.GetPrivateProfileString("CAMERA", "frontLoginName", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.FrontLoginName = temp.ToString();
+            configinidata.FrontLoginName = temp.ToString();
             INIIO.GetPrivateProfileString("CAMERA", "frontLoginPassword", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.FrontLoginPassword = temp.ToString();
+            configinidata.FrontLoginPassword = temp.ToString();
             INIIO.GetPrivateProfileString("CAMERA", "backCameraIP", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.BackCameraIP = temp.ToString();
+            configinidata.BackCameraIP = temp.ToString();
             INIIO.GetPrivateProfileString("CAMERA", "backPort", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (int.TryParse(temp.ToString(), out tmpInt))
-                operateXMLconfig.BackPort = tmpInt;
+                configinidata.BackPort = tmpInt;
             else
-                operateXMLconfig.BackPort = 0;
+                configinidata.BackPort = 0;
             INIIO.GetPrivateProfileString("CAMERA", "backLoginName", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.BackLoginName = temp.ToString();
+            configinidata.BackLoginName = temp.ToString();
             INIIO.GetPrivateProfileString("CAMERA", "backLoginPassword", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.BackLoginPassword = temp.ToString();
+            configinidata.BackLoginPassword = temp.ToString();
             INIIO.GetPrivateProfileString("CAMERA", "frontIsUsed", "", temp, 2 * 1024, ".\\appConfig.ini");
             // ToUpper makes both "y" and "Y" enable a camera. The other Y/N flags in this class
             // need an uppercase "Y".
             if (temp.ToString().ToUpper() == "Y")
-                operateXMLconfig.FrontIsUsed = true;
+                configinidata.FrontIsUsed = true;
             else
-                operateXMLconfig.FrontIsUsed = false;
+                configinidata.FrontIsUsed = false;
             INIIO.GetPrivateProfileString("CAMERA", "backIsUsed", "", temp, 2 * 1024, ".\\appConfig.ini");
             if (temp.ToString().ToUpper() == "Y")
-                operateXMLconfig.BackIsUsed = true;
+                configinidata.BackIsUsed = true;
             else
-                operateXMLconfig.BackIsUsed = false;
-            return operateXMLconfig;
+                configinidata.BackIsUsed = false;
+            return configinidata;
         }
         #endregion
         #region MCU配置信息
@@ -458,16 +458,16 @@ namespace configIni
         /// <returns></returns>
         public MCUdata getMCUConfigIni()
         {
-            MCUdata operateXMLconfig = new MCUdata();
+            MCUdata configinidata = new MCUdata();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             // Fills LEDCOM and LEDSTRING from the keys 串口 and 配置字. The FPGA reader uses the same
             // key names under its own section.
             INIIO.GetPrivateProfileString("MCU配置信息", "串口", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEDCOM = temp.ToString();
+            configinidata.LEDCOM = temp.ToString();
             INIIO.GetPrivateProfileString("MCU配置信息", "配置字", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEDSTRING = temp.ToString();
-            return operateXMLconfig;
+            configinidata.LEDSTRING = temp.ToString();
+            return configinidata;
         }
         #endregion
         #region FPGA配置信息
@@ -477,15 +477,15 @@ namespace configIni
         /// <returns></returns>
         public FPGAdata getFPGAConfigIni()
         {
-            FPGAdata operateXMLconfig = new FPGAdata();
+            FPGAdata configinidata = new FPGAdata();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             // Same key names as the MCU section, read from the FPGA section.
             INIIO.GetPrivateProfileString("FPGA配置信息", "串口", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEDCOM = temp.ToString();
+            configinidata.LEDCOM = temp.ToString();
             INIIO.GetPrivateProfileString("FPGA配置信息", "配置字", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.LEDSTRING = temp.ToString();
-            return operateXMLconfig;
+            configinidata.LEDSTRING = temp.ToString();
+            return configinidata;
         }
         #endregion
         #region 打印设备
@@ -495,15 +495,15 @@ namespace configIni
         /// <returns></returns>
         public printerConfig getPrinterConfigIni()
         {
-            printerConfig operateXMLconfig = new printerConfig();
+            printerConfig configinidata = new printerConfig();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             INIIO.GetPrivateProfileString("打印设备", "printerName", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.PrinterName = temp.ToString();
+            configinidata.PrinterName = temp.ToString();
             // IsAutoPrint is returned as the raw string; no Y/N conversion is applied.
             INIIO.GetPrivateProfileString("打印设备", "isAutoPrint", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.IsAutoPrint = temp.ToString();
-            return operateXMLconfig;
+            configinidata.IsAutoPrint = temp.ToString();
+            return configinidata;
         }
         #endregion
         #region 站点信息
@@ -513,25 +513,25 @@ namespace configIni
         /// <returns></returns>
         public stationInf getStationInfIni()
         {
-            stationInf operateXMLconfig = new stationInf();
+            stationInf configinidata = new stationInf();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             // Missing keys give empty strings, since every default here is "".
             INIIO.GetPrivateProfileString("stationInf", "stationName", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.StationName = temp.ToString();
+            configinidata.StationName = temp.ToString();
             INIIO.GetPrivateProfileString("stationInf", "platePrefix", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.PlatePrefix = temp.ToString();
+            configinidata.PlatePrefix = temp.ToString();
             INIIO.GetPrivateProfileString("stationInf", "stationAdd", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.StationAdd = temp.ToString();
+            configinidata.StationAdd = temp.ToString();
             INIIO.GetPrivateProfileString("stationInf", "stationTel", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.StationTel = temp.ToString();
+            configinidata.StationTel = temp.ToString();
             INIIO.GetPrivateProfileString("stationInf", "equipName", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.EquipName = temp.ToString();
+            configinidata.EquipName = temp.ToString();
             INIIO.GetPrivateProfileString("stationInf", "equipManu", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.EquipManu = temp.ToString();
+            configinidata.EquipManu = temp.ToString();
             INIIO.GetPrivateProfileString("stationInf", "equipNumber", "", temp, 2 * 1024, ".\\appConfig.ini");
-            operateXMLconfig.EquipNumber = temp.ToString();
-            return operateXMLconfig;
+            configinidata.EquipNumber = temp.ToString();
+            return configinidata;
         }
         /// <summary>
         /// Writes the seven keys getStationInfIni reads, as given.
@@ -589,74 +589,74 @@ namespace configIni
         public CHANELdata getChanelConfigIni()
         {
             int tmpInt = 0;
-            CHANELdata operateXMLconfig = new CHANELdata();
+            CHANELdata configinidata = new CHANELdata();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             try
             {
                 INIIO.GetPrivateProfileString("通道设置", "左轴重", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString(), out tmpInt))
-                    operateXMLconfig.LEFTZZ = tmpInt;
+                    configinidata.LEFTZZ = tmpInt;
                 else
-                    operateXMLconfig.LEFTZZ = 0;
+                    configinidata.LEFTZZ = 0;
                 INIIO.GetPrivateProfileString("通道设置", "右轴重", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString(), out tmpInt))
-                    operateXMLconfig.RIGHTZZ = tmpInt;
+                    configinidata.RIGHTZZ = tmpInt;
                 else
-                    operateXMLconfig.RIGHTZZ = 0;
+                    configinidata.RIGHTZZ = 0;
                 // Channel entries are "index,effective", so "3,1" gives Zjgd 3 and Zjgdeffctive 1.
                 // A missing entry, or one without a comma, gives 0 for the part it lacks, and the
                 // later channel fields are still read.
                 INIIO.GetPrivateProfileString("通道设置", "轴距光电", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
-                    operateXMLconfig.Zjgd = tmpInt;
+                    configinidata.Zjgd = tmpInt;
                 else
-                    operateXMLconfig.Zjgd = 0;
+                    configinidata.Zjgd = 0;
                 if (int.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpInt))
-                    operateXMLconfig.Zjgdeffctive = tmpInt;
+                    configinidata.Zjgdeffctive = tmpInt;
                 else
-                    operateXMLconfig.Zjgdeffctive = 0;
+                    configinidata.Zjgdeffctive = 0;
                 INIIO.GetPrivateProfileString("通道设置", "轴重进光电", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
-                    operateXMLconfig.Zzjgd = tmpInt;
+                    configinidata.Zzjgd = tmpInt;
                 else
-                    operateXMLconfig.Zzjgd = 0;
+                    configinidata.Zzjgd = 0;
                 if (int.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpInt))
-                    operateXMLconfig.Zzjgdeffctive = tmpInt;
+                    configinidata.Zzjgdeffctive = tmpInt;
                 else
-                    operateXMLconfig.Zzjgdeffctive = 0;
+                    configinidata.Zzjgdeffctive = 0;
                 INIIO.GetPrivateProfileString("通道设置", "轴重到位光电", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
-                    operateXMLconfig.Zzdwgd = tmpInt;
+                    configinidata.Zzdwgd = tmpInt;
                 else
-                    operateXMLconfig.Zzdwgd = 0;
+                    configinidata.Zzdwgd = 0;
                 if (int.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpInt))
-                    operateXMLconfig.Zzdwgdeffctive = tmpInt;
+                    configinidata.Zzdwgdeffctive = tmpInt;
                 else
-                    operateXMLconfig.Zzdwgdeffctive = 0;
+                    configinidata.Zzdwgdeffctive = 0;
                 INIIO.GetPrivateProfileString("通道设置", "轴重出光电", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
-                    operateXMLconfig.Zzcgd = tmpInt;
+                    configinidata.Zzcgd = tmpInt;
                 else
-                    operateXMLconfig.Zzcgd = 0;
+                    configinidata.Zzcgd = 0;
                 if (int.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpInt))
-                    operateXMLconfig.Zzcgdeffctive = tmpInt;
+                    configinidata.Zzcgdeffctive = tmpInt;
                 else
-                    operateXMLconfig.Zzcgdeffctive = 0;
+                    configinidata.Zzcgdeffctive = 0;
                 INIIO.GetPrivateProfileString("通道设置", "轴重测试光电", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
-                    operateXMLconfig.Zztestgd = tmpInt;
+                    configinidata.Zztestgd = tmpInt;
                 else
-                    operateXMLconfig.Zztestgd = 0;
+                    configinidata.Zztestgd = 0;
                 if (int.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpInt))
-                    operateXMLconfig.Zztestgdeffctive = tmpInt;
+                    configinidata.Zztestgdeffctive = tmpInt;
                 else
-                    operateXMLconfig.Zztestgdeffctive = 0;
+                    configinidata.Zztestgdeffctive = 0;
             }
             catch
             {
             }
-            return operateXMLconfig;
+            return configinidata;
         }
         #endregion
         #region 扭力系数
@@ -668,7 +668,7 @@ namespace configIni
         {
             double tmpValue = 0;
             int tmpInt = 0;
-            forcexs operateXMLconfig = new forcexs();
+            forcexs configinidata = new forcexs();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             // Nothing in this block indexes into a split, so every field gets either its parsed
@@ -677,36 +677,36 @@ namespace configIni
             {
                 INIIO.GetPrivateProfileString("扭力系数", "左轴重", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (double.TryParse(temp.ToString(), out tmpValue))
-                    operateXMLconfig.Leftzz = tmpValue;
+                    configinidata.Leftzz = tmpValue;
                 else
-                    operateXMLconfig.Leftzz = 0;
+                    configinidata.Leftzz = 0;
                 INIIO.GetPrivateProfileString("扭力系数", "右轴重", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (double.TryParse(temp.ToString(), out tmpValue))
-                    operateXMLconfig.Rightzz = tmpValue;
+                    configinidata.Rightzz = tmpValue;
                 else
-                    operateXMLconfig.Rightzz = 0;
+                    configinidata.Rightzz = 0;
                 INIIO.GetPrivateProfileString("扭力系数", "左轴重零点", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString(), out tmpInt))
-                    operateXMLconfig.Leftzzzero = tmpInt;
+                    configinidata.Leftzzzero = tmpInt;
                 else
-                    operateXMLconfig.Leftzzzero = 0;
+                    configinidata.Leftzzzero = 0;
                 INIIO.GetPrivateProfileString("扭力系数", "右轴重零点", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString(), out tmpInt))
-                    operateXMLconfig.Rightzzzero = tmpInt;
+                    configinidata.Rightzzzero = tmpInt;
                 else
-                    operateXMLconfig.Rightzzzero = 0;
+                    configinidata.Rightzzzero = 0;
                 // FilterPoints comes from the "数据处理" section, although it is returned with the
                 // torque factors.
                 INIIO.GetPrivateProfileString("数据处理", "过滤点数", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString(), out tmpInt))
-                    operateXMLconfig.FilterPoints = tmpInt;
+                    configinidata.FilterPoints = tmpInt;
                 else
-                    operateXMLconfig.FilterPoints = 0;
+                    configinidata.FilterPoints = 0;
             }
             catch
             {
             }
-            return operateXMLconfig;
+            return configinidata;
         }
         #endregion
         #region 整备质量
@@ -717,7 +717,7 @@ namespace configIni
         public zbzlConfigData getZbzlConfigIni()
         {
             int tmpInt = 0;
-            zbzlConfigData operateXMLconfig = new zbzlConfigData();
+            zbzlConfigData configinidata = new zbzlConfigData();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             try
@@ -725,24 +725,24 @@ namespace configIni
                 // Missing or non-integer entries give 0 for all three values.
                 INIIO.GetPrivateProfileString("整备质量", "方式", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString(), out tmpInt))
-                    operateXMLconfig.TestMethod = tmpInt;
+                    configinidata.TestMethod = tmpInt;
                 else
-                    operateXMLconfig.TestMethod = 0;
+                    configinidata.TestMethod = 0;
                 INIIO.GetPrivateProfileString("整备质量", "稳定重量", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString(), out tmpInt))
-                    operateXMLconfig.StableWeight = tmpInt;
+                    configinidata.StableWeight = tmpInt;
                 else
-                    operateXMLconfig.StableWeight = 0;
+                    configinidata.StableWeight = 0;
                 INIIO.GetPrivateProfileString("整备质量", "稳定时间", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString(), out tmpInt))
-                    operateXMLconfig.StatbleTime = tmpInt;
+                    configinidata.StatbleTime = tmpInt;
                 else
-                    operateXMLconfig.StatbleTime = 0;
+                    configinidata.StatbleTime = 0;
             }
             catch
             {
             }
-            return operateXMLconfig;
+            return configinidata;
         }
         /// <summary>
         /// Writes the three keys getZbzlConfigIni reads, as plain integers.
@@ -847,7 +847,7 @@ namespace configIni
         {
             double tmpValue = 0;
             int tmpInt = 0;
-            judgeConfigData operateXMLconfig = new judgeConfigData();
+            judgeConfigData configinidata = new judgeConfigData();
             StringBuilder temp = new StringBuilder();
             temp.Length = 2 * 1024;
             try
@@ -860,285 +860,285 @@ namespace configIni
                 // the entries after it are still read.
                 INIIO.GetPrivateProfileString("判断标准", "xz", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
-                    operateXMLconfig.AbsErrorValue = tmpInt;
+                    configinidata.AbsErrorValue = tmpInt;
                 else
-                    operateXMLconfig.AbsErrorValue = 0;
+                    configinidata.AbsErrorValue = 0;
                 // ToString on save and TryParse here both follow the current culture. With a comma
                 // as decimal separator, a stored "1,5,Y" would split at the first comma and read
                 // back as 1.
                 if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
-                    operateXMLconfig.RelativeErrorValue = tmpValue;
+                    configinidata.RelativeErrorValue = tmpValue;
                 else
-                    operateXMLconfig.RelativeErrorValue = 0;
+                    configinidata.RelativeErrorValue = 0;
 
                 if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.AbsErrorEnable = true;
+                    configinidata.AbsErrorEnable = true;
                 else
-                    operateXMLconfig.AbsErrorEnable = false;
+                    configinidata.AbsErrorEnable = false;
                 if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.RelativeErrorEnable = true;
+                    configinidata.RelativeErrorEnable = true;
                 else
-                    operateXMLconfig.RelativeErrorEnable = false;
+                    configinidata.RelativeErrorEnable = false;
                 // Only a middle part of exactly "&" turns on the combined check; "|" or anything
                 // else leaves it false.
                 if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
-                    operateXMLconfig.IsAbsAndRelative = true;
+                    configinidata.IsAbsAndRelative = true;
                 else
-                    operateXMLconfig.IsAbsAndRelative = false;
+                    configinidata.IsAbsAndRelative = false;
 
                 INIIO.GetPrivateProfileString("判断标准", "xcxz", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
-                    operateXMLconfig.xcAbsErrorValue = tmpInt;
+                    configinidata.xcAbsErrorValue = tmpInt;
                 else
-                    operateXMLconfig.xcAbsErrorValue = 0;
+                    configinidata.xcAbsErrorValue = 0;
                 if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
-                    operateXMLconfig.xcRelativeErrorValue = tmpValue;
+                    configinidata.xcRelativeErrorValue = tmpValue;
                 else
-                    operateXMLconfig.xcRelativeErrorValue = 0;
+                    configinidata.xcRelativeErrorValue = 0;
 
                 if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.xcAbsErrorEnable = true;
+                    configinidata.xcAbsErrorEnable = true;
                 else
-                    operateXMLconfig.xcAbsErrorEnable = false;
+                    configinidata.xcAbsErrorEnable = false;
                 if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.xcRelativeErrorEnable = true;
+                    configinidata.xcRelativeErrorEnable = true;
                 else
-                    operateXMLconfig.xcRelativeErrorEnable = false;
+                    configinidata.xcRelativeErrorEnable = false;
                 if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
-                    operateXMLconfig.xcIsAbsAndRelative = true;
+                    configinidata.xcIsAbsAndRelative = true;
                 else
-                    operateXMLconfig.xcIsAbsAndRelative = false;
+                    configinidata.xcIsAbsAndRelative = false;
 
                 INIIO.GetPrivateProfileString("判断标准", "lbxz", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
-                    operateXMLconfig.lbAbsErrorValue = tmpInt;
+                    configinidata.lbAbsErrorValue = tmpInt;
                 else
-                    operateXMLconfig.lbAbsErrorValue = 0;
+                    configinidata.lbAbsErrorValue = 0;
                 if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
-                    operateXMLconfig.lbRelativeErrorValue = tmpValue;
+                    configinidata.lbRelativeErrorValue = tmpValue;
                 else
-                    operateXMLconfig.lbRelativeErrorValue = 0;
+                    configinidata.lbRelativeErrorValue = 0;
 
                 if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.lbAbsErrorEnable = true;
+                    configinidata.lbAbsErrorEnable = true;
                 else
-                    operateXMLconfig.lbAbsErrorEnable = false;
+                    configinidata.lbAbsErrorEnable = false;
                 if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.lbRelativeErrorEnable = true;
+                    configinidata.lbRelativeErrorEnable = true;
                 else
-                    operateXMLconfig.lbRelativeErrorEnable = false;
+                    configinidata.lbRelativeErrorEnable = false;
                 if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
-                    operateXMLconfig.lbIsAbsAndRelative = true;
+                    configinidata.lbIsAbsAndRelative = true;
                 else
-                    operateXMLconfig.lbIsAbsAndRelative = false;
+                    configinidata.lbIsAbsAndRelative = false;
 
                 INIIO.GetPrivateProfileString("判断标准", "xclbxz", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
-                    operateXMLconfig.xclbAbsErrorValue = tmpInt;
+                    configinidata.xclbAbsErrorValue = tmpInt;
                 else
-                    operateXMLconfig.xclbAbsErrorValue = 0;
+                    configinidata.xclbAbsErrorValue = 0;
                 if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
-                    operateXMLconfig.xclbRelativeErrorValue = tmpValue;
+                    configinidata.xclbRelativeErrorValue = tmpValue;
                 else
-                    operateXMLconfig.xclbRelativeErrorValue = 0;
+                    configinidata.xclbRelativeErrorValue = 0;
 
                 if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.xclbAbsErrorEnable = true;
+                    configinidata.xclbAbsErrorEnable = true;
                 else
-                    operateXMLconfig.xclbAbsErrorEnable = false;
+                    configinidata.xclbAbsErrorEnable = false;
                 if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.xclbRelativeErrorEnable = true;
+                    configinidata.xclbRelativeErrorEnable = true;
                 else
-                    operateXMLconfig.xclbRelativeErrorEnable = false;
+                    configinidata.xclbRelativeErrorEnable = false;
                 if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
-                    operateXMLconfig.xclbIsAbsAndRelative = true;
+                    configinidata.xclbIsAbsAndRelative = true;
                 else
-                    operateXMLconfig.xclbIsAbsAndRelative = false;
+                    configinidata.xclbIsAbsAndRelative = false;
 
                 INIIO.GetPrivateProfileString("判断标准", "zjxz", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
-                    operateXMLconfig.zjAbsErrorValue = tmpInt;
+                    configinidata.zjAbsErrorValue = tmpInt;
                 else
-                    operateXMLconfig.zjAbsErrorValue = 0;
+                    configinidata.zjAbsErrorValue = 0;
                 if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
-                    operateXMLconfig.zjRelativeErrorValue = tmpValue;
+                    configinidata.zjRelativeErrorValue = tmpValue;
                 else
-                    operateXMLconfig.zjRelativeErrorValue = 0;
+                    configinidata.zjRelativeErrorValue = 0;
 
                 if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.zjAbsErrorEnable = true;
+                    configinidata.zjAbsErrorEnable = true;
                 else
-                    operateXMLconfig.zjAbsErrorEnable = false;
+                    configinidata.zjAbsErrorEnable = false;
                 if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.zjRelativeErrorEnable = true;
+                    configinidata.zjRelativeErrorEnable = true;
                 else
-                    operateXMLconfig.zjRelativeErrorEnable = false;
+                    configinidata.zjRelativeErrorEnable = false;
                 if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
-                    operateXMLconfig.zjIsAbsAndRelative = true;
+                    configinidata.zjIsAbsAndRelative = true;
                 else
-                    operateXMLconfig.zjIsAbsAndRelative = false;
+                    configinidata.zjIsAbsAndRelative = false;
 
                 INIIO.GetPrivateProfileString("判断标准", "xczjxz", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(';')[0].Split(',')[0], out tmpInt))
-                    operateXMLconfig.xczjAbsErrorValue = tmpInt;
+                    configinidata.xczjAbsErrorValue = tmpInt;
                 else
-                    operateXMLconfig.xczjAbsErrorValue = 0;
+                    configinidata.xczjAbsErrorValue = 0;
                 if (double.TryParse(temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',')[0], out tmpValue))
-                    operateXMLconfig.xczjRelativeErrorValue = tmpValue;
+                    configinidata.xczjRelativeErrorValue = tmpValue;
                 else
-                    operateXMLconfig.xczjRelativeErrorValue = 0;
+                    configinidata.xczjRelativeErrorValue = 0;
 
                 if (temp.ToString().Split(';')[0].Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.xczjAbsErrorEnable = true;
+                    configinidata.xczjAbsErrorEnable = true;
                 else
-                    operateXMLconfig.xczjAbsErrorEnable = false;
+                    configinidata.xczjAbsErrorEnable = false;
                 if (temp.ToString().Split(';').ElementAtOrDefault(2)?.Split(',').ElementAtOrDefault(1) == "Y")
-                    operateXMLconfig.xczjRelativeErrorEnable = true;
+                    configinidata.xczjRelativeErrorEnable = true;
                 else
-                    operateXMLconfig.xczjRelativeErrorEnable = false;
+                    configinidata.xczjRelativeErrorEnable = false;
                 if (temp.ToString().Split(';').ElementAtOrDefault(1) == "&")
-                    operateXMLconfig.xczjIsAbsAndRelative = true;
+                    configinidata.xczjIsAbsAndRelative = true;
                 else
-                    operateXMLconfig.xczjIsAbsAndRelative = false;
+                    configinidata.xczjIsAbsAndRelative = false;
 
 
                 // These item flags are read whatever form the tolerance entries above have.
                 INIIO.GetPrivateProfileString("判断标准", "length", "", temp, 2 * 1024, ".\\appConfig.ini");
                 // Only an exact "Y" counts; "y" or " Y" read as false.
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.Length = true;
+                    configinidata.Length = true;
                 else
-                    operateXMLconfig.Length = false;
+                    configinidata.Length = false;
                 INIIO.GetPrivateProfileString("判断标准", "width", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.Width = true;
+                    configinidata.Width = true;
                 else
-                    operateXMLconfig.Width = false;
+                    configinidata.Width = false;
                 INIIO.GetPrivateProfileString("判断标准", "height", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.Height = true;
+                    configinidata.Height = true;
                 else
-                    operateXMLconfig.Height = false;
+                    configinidata.Height = false;
                 INIIO.GetPrivateProfileString("判断标准", "hxlength", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.Hxlength = true;
+                    configinidata.Hxlength = true;
                 else
-                    operateXMLconfig.Hxlength = false;
+                    configinidata.Hxlength = false;
                 INIIO.GetPrivateProfileString("判断标准", "hxwidth", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.Hxwidth = true;
+                    configinidata.Hxwidth = true;
                 else
-                    operateXMLconfig.Hxwidth = false;
+                    configinidata.Hxwidth = false;
                 INIIO.GetPrivateProfileString("判断标准", "hxheight", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.Hxheight = true;
+                    configinidata.Hxheight = true;
                 else
-                    operateXMLconfig.Hxheight = false;
+                    configinidata.Hxheight = false;
                 INIIO.GetPrivateProfileString("判断标准", "lbheight", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.Lbheight = true;
+                    configinidata.Lbheight = true;
                 else
-                    operateXMLconfig.Lbheight = false;
+                    configinidata.Lbheight = false;
                 INIIO.GetPrivateProfileString("判断标准", "zj", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.Zj = true;
+                    configinidata.Zj = true;
                 else
-                    operateXMLconfig.Zj = false;
+                    configinidata.Zj = false;
                 INIIO.GetPrivateProfileString("判断标准", "zz", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.Zz = true;
+                    configinidata.Zz = true;
                 else
-                    operateXMLconfig.Zz = false;
+                    configinidata.Zz = false;
                 INIIO.GetPrivateProfileString("判断标准", "detailReport", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.Detailreport = true;
+                    configinidata.Detailreport = true;
                 else
-                    operateXMLconfig.Detailreport = false;
+                    configinidata.Detailreport = false;
 
                 INIIO.GetPrivateProfileString("判断标准", "xclength", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.xcLength = true;
+                    configinidata.xcLength = true;
                 else
-                    operateXMLconfig.xcLength = false;
+                    configinidata.xcLength = false;
                 INIIO.GetPrivateProfileString("判断标准", "xcwidth", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.xcWidth = true;
+                    configinidata.xcWidth = true;
                 else
-                    operateXMLconfig.xcWidth = false;
+                    configinidata.xcWidth = false;
                 INIIO.GetPrivateProfileString("判断标准", "xcheight", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.xcHeight = true;
+                    configinidata.xcHeight = true;
                 else
-                    operateXMLconfig.xcHeight = false;
+                    configinidata.xcHeight = false;
                 INIIO.GetPrivateProfileString("判断标准", "xchxlength", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.xcHxlength = true;
+                    configinidata.xcHxlength = true;
                 else
-                    operateXMLconfig.xcHxlength = false;
+                    configinidata.xcHxlength = false;
                 INIIO.GetPrivateProfileString("判断标准", "xchxwidth", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.xcHxwidth = true;
+                    configinidata.xcHxwidth = true;
                 else
-                    operateXMLconfig.xcHxwidth = false;
+                    configinidata.xcHxwidth = false;
                 INIIO.GetPrivateProfileString("判断标准", "xchxheight", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.xcHxheight = true;
+                    configinidata.xcHxheight = true;
                 else
-                    operateXMLconfig.xcHxheight = false;
+                    configinidata.xcHxheight = false;
                 INIIO.GetPrivateProfileString("判断标准", "xclbheight", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.xcLbheight = true;
+                    configinidata.xcLbheight = true;
                 else
-                    operateXMLconfig.xcLbheight = false;
+                    configinidata.xcLbheight = false;
                 INIIO.GetPrivateProfileString("判断标准", "xczj", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.xcZj = true;
+                    configinidata.xcZj = true;
                 else
-                    operateXMLconfig.xcZj = false;
+                    configinidata.xcZj = false;
                 INIIO.GetPrivateProfileString("判断标准", "xczz", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.xcZz = true;
+                    configinidata.xcZz = true;
                 else
-                    operateXMLconfig.xcZz = false;
+                    configinidata.xcZz = false;
                 INIIO.GetPrivateProfileString("判断标准", "xcdetailReport", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (temp.ToString() == "Y")
-                    operateXMLconfig.Xcdetailreport = true;
+                    configinidata.Xcdetailreport = true;
                 else
-                    operateXMLconfig.Xcdetailreport = false;
+                    configinidata.Xcdetailreport = false;
                 // The weight limits are a plain "abs,rel" pair with no flags or operator. An entry
                 // without a comma gives a relative limit of 0, and the entries after it are read.
                 INIIO.GetPrivateProfileString("判断标准", "重中型整备质量", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
-                    operateXMLconfig.ZzxzzabsError = tmpInt;
+                    configinidata.ZzxzzabsError = tmpInt;
                 else
-                    operateXMLconfig.ZzxzzabsError = 0;
+                    configinidata.ZzxzzabsError = 0;
                 if (double.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpValue))
-                    operateXMLconfig.ZzxzzrelError = tmpValue;
+                    configinidata.ZzxzzrelError = tmpValue;
                 else
-                    operateXMLconfig.ZzxzzrelError = 0;
+                    configinidata.ZzxzzrelError = 0;
                 INIIO.GetPrivateProfileString("判断标准", "轻微型整备质量", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
-                    operateXMLconfig.QwxzzabsError = tmpInt;
+                    configinidata.QwxzzabsError = tmpInt;
                 else
-                    operateXMLconfig.QwxzzabsError = 0;
+                    configinidata.QwxzzabsError = 0;
                 if (double.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpValue))
-                    operateXMLconfig.QwxzzrelError = tmpValue;
+                    configinidata.QwxzzrelError = tmpValue;
                 else
-                    operateXMLconfig.QwxzzrelError = 0;
+                    configinidata.QwxzzrelError = 0;
                 INIIO.GetPrivateProfileString("判断标准", "低速汽车", "", temp, 2 * 1024, ".\\appConfig.ini");
                 if (int.TryParse(temp.ToString().Split(',')[0], out tmpInt))
-                    operateXMLconfig.DszzabsError = tmpInt;
+                    configinidata.DszzabsError = tmpInt;
                 else
-                    operateXMLconfig.DszzabsError = 0;
+                    configinidata.DszzabsError = 0;
                 if (double.TryParse(temp.ToString().Split(',').ElementAtOrDefault(1), out tmpValue))
-                    operateXMLconfig.DszzrelError = tmpValue;
+                    configinidata.DszzrelError = tmpValue;
                 else
-                    operateXMLconfig.DszzrelError = 0;
+                    configinidata.DszzrelError = 0;
             }
             catch
             {
             }
-            return operateXMLconfig;
+            return configinidata;
         }
         #endregion
         #endregion
