@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Linq;
 using System.IO;
-using System.Management;
 using ini;
 namespace configIni
 {
